@@ -1,0 +1,525 @@
+using System;
+using System.Text;
+using System.Runtime;
+using System.Runtime.InteropServices;
+
+namespace EvExternalCppSharp
+{
+    /// <summary>
+    /// These are fixed message codes that both sides share. Each value must match the native
+    /// definition, and the values are not consecutive, so never renumber them or let the compiler
+    /// assign them.
+    /// </summary>
+    public enum TaskMgrEvent
+    {
+        GUI_MSG_HOLIDAY_SKIP = 587202819,
+        GUI_MSG_SCHD_ACTIVITY_DISABLED_SKIP = 587202941,
+        GUI_MSG_ENC_LICENSE_EXPIRED_LICENSE = 587203215,
+        GUI_MSG_INDEX_FREE_RST_EXPIRED_LICENSE = 587203218,
+        GUI_MSG_ON_DEMAND_RST_EXPIRED_LICENSE = 587203219,
+        GUI_MSG_SEL_DEL_EXPIRED_LICENSE = 587203220,
+        GUI_MSG_CC_READY_RPT_EXPIRED_LICENSE = 587203221,
+        GUI_MSG_VAULT_TRACKER_LICENSE = 587203222,
+        GUI_MSG_SCHED_ON = 587203406,
+        GUI_MSG_SCHED_ON_DAY_EXCEPTION = 587205529,
+        GUI_MSG_SCHED_ON_DAYS = 587205530,
+        GUI_MSG_SCHED_OF_MONTH = 587205531,
+        GUI_MSG_SCHED_OF = 587205532,
+
+    };
+
+    internal static class MCC_ThirdPartyAppCppSharp_Win
+    {
+
+        /// <summary>
+        /// The library path is relative, so whether it loads depends on how the native loader
+        /// resolves it from the running process, usually against the current working directory.
+        /// Start the service from a directory where "..\Base" reaches the library, or the first
+        /// call throws DllNotFoundException.
+        /// </summary>
+        private const String Win_CvEvExternalExternLibPath = @"..\Base\CVEvExternalExtern.dll";
+
+        /// <summary>
+        /// Returns a native object that the caller owns. Pass it to the handler calls, then release
+        /// it once with deleteLibConfig_MCCobject. An IntPtr is not tracked by the garbage
+        /// collector, so a skipped delete leaks native memory.
+        /// </summary>
+        [DllImport(Win_CvEvExternalExternLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr getLibConfig_MCCobject();
+
+        /// <summary>
+        /// Ends the life of an object from getLibConfig_MCCobject. Any later call that uses the
+        /// same pointer reaches freed memory.
+        /// </summary>
+        [DllImport(Win_CvEvExternalExternLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void deleteLibConfig_MCCobject(IntPtr pwdPtr);
+
+        /// <summary>
+        /// The library writes UTF-8 text into commcellMetadata and is given
+        /// commcellMetadataMaxBufferSize as its limit. Set the StringBuilder capacity to at least
+        /// that size before the call. The limit counts bytes while the capacity counts characters,
+        /// so ten characters of three UTF-8 bytes each need 30 bytes. The int result is returned
+        /// unchanged from the native call.
+        /// </summary>
+        [DllImport(Win_CvEvExternalExternLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int exchangeCertificate(IntPtr libconfigPtr, int callerId,
+        [MarshalAs(UnmanagedType.LPUTF8Str)] StringBuilder commcellMetadata, uint commcellMetadataMaxBufferSize);
+
+        /// <summary>
+        /// Releases a string that this library allocated and returned. Pass only pointers that came
+        /// from the library, pass each exactly once, and do not read the pointer afterwards.
+        /// </summary>
+        [DllImport(Win_CvEvExternalExternLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void delete_mcchandler_output(IntPtr strPtr);
+    };
+
+
+    /// <summary>
+    /// Linux twin of the Windows class. Its signatures and calling convention must stay identical
+    /// so callers can pick either class by platform. Only the library path differs: a forward-slash
+    /// path to the .so under Base64.
+    /// </summary>
+    internal static class MCC_ThirdPartyAppCppSharp_Nix
+    {
+        private const String Unix_cvExternalExternalLibPath = "../Base64/libCVEvExternalExtern.so";
+
+        [DllImport(Unix_cvExternalExternalLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr getLibConfig_MCCobject();
+
+        [DllImport(Unix_cvExternalExternalLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void deleteLibConfig_MCCobject(IntPtr pwdPtr);
+
+        [DllImport(Unix_cvExternalExternalLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int exchangeCertificate(IntPtr libconfigPtr, int callerId,
+        [MarshalAs(UnmanagedType.LPUTF8Str)] StringBuilder commcellMetadata, uint commcellMetadataMaxBufferSize);
+
+        [DllImport(Unix_cvExternalExternalLibPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void delete_mcchandler_output(IntPtr strPtr);
+    };
+
+    /// <summary>
+    /// Windows bindings for the restore helpers. The NIX class must declare the same signatures.
+    /// </summary>
+    internal static class RestoreObjHelper_WIN{
+
+   		private const String libPath = @"..\Base\CVEvExternalExtern.dll";
+
+   		[DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+		public static extern int RestoreObjectApiManaged_sendPassPhraseToArMgrCS([MarshalAs(UnmanagedType.LPStr)] String _s,int taskId);
+
+        /// <summary>
+        /// All nine ids are passed as 32-bit ints in the order declared. Nothing checks the
+        /// positions, so keep the argument order exactly as written.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+		public static extern int RestoreObjectApiManaged_LookupJobIdsForIndexFreeRst(int id1, int id2,
+																					int jobStatus, int backupLevel, int commcellId,
+																					int srcClientId, int apptypeId, int instanceId, 
+																					int backupsetId );
+    }
+
+    internal static class RestoreObjHelper_NIX{
+
+   		private const String libPath = @"../Base64/libCVEvExternalExtern.so";
+
+   		[DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+		public static extern int RestoreObjectApiManaged_sendPassPhraseToArMgrCS([MarshalAs(UnmanagedType.LPStr)] String _s,int taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+		public static extern int RestoreObjectApiManaged_LookupJobIdsForIndexFreeRst(int id1, int id2,
+																					int jobStatus, int backupLevel, int commcellId,
+																					int srcClientId, int apptypeId, int instanceId, 
+																					int backupsetId );
+    }
+
+   
+    internal static class WQRquestHelper_NIX
+    {
+        private const String libPath = "../Base64/libCVEvExternalExtern.so";
+
+        /// <summary>
+        /// WorkToken is passed by value, so its managed layout must match what the native function
+        /// expects. argumentsXML is sent as ANSI text.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern Int32 WorkQueueRequestManaged_SubmitWorkQueueRequestManaged(WorkToken nWorkToken, int nClientId, int nClientGroupId, [MarshalAs(UnmanagedType.LPStr)] String argumentsXML);
+        /// <summary>
+        /// The parameter order differs from the submit call: the XML comes first here and the work
+        /// token comes last, as a plain int. Keep the argument order as declared.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern Int32 WorkQueueRequestManaged_SendWorkQueueMessageManaged([MarshalAs(UnmanagedType.LPStr)] String workQueueReqXML, int clientId, int workToken);
+    }
+    
+    internal static class EvSecurityNewManagedCppSharpHelper_Win
+    {
+        private const String libPath = @"..\Base\CVEvExternalExtern.dll";
+
+        /// <summary>
+        /// Creates the native permission checker for the given locale. Release it with
+        /// deleteEvSecurityCheckNewManagedObj once the EvSecurityNew_ calls are finished.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr createEvSecurityNewWithLocaleIdCheckManagedObj(int localeId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void deleteEvSecurityCheckNewManagedObj(IntPtr obj);
+
+        /// <summary>
+        /// Reads the error code left by the last check made on this object. Call it right after the
+        /// check it belongs to, because each later call may replace the code.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_getErrorCode([MarshalAs(UnmanagedType.U4)] IntPtr obj);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_hasPermissionWithoutAssociation([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int permissionId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canCreateSchedulePolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canDeleteSchedulePolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canEditSchedulePolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canEditCustomReport([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int customReportId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canExecuteCustomReport([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int customReportId);
+
+        /// <summary>
+        /// andOperation is passed as an int flag and sent through unchanged.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canRecall([MarshalAs(UnmanagedType.U4)] IntPtr obj,
+                                 int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId, int andOperation);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_hasPermissionForUserOnEntity([MarshalAs(UnmanagedType.U4)] IntPtr obj, int permissionId, int userId, int entityType1, int entityId1);
+
+        /// <summary>
+        /// When a P/Invoke returns string, the runtime copies the text and then frees the native
+        /// pointer with CoTaskMemFree. The library's buffer must therefore be one that this call
+        /// can release, and it must not be freed again on the native side.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern string EvSecurityNew_getResponseString([MarshalAs(UnmanagedType.U4)] IntPtr obj);
+    }
+
+    /// <summary>
+    /// Linux twin of EvSecurityNewManagedCppSharpHelper_Win. Keep each signature in step with the
+    /// Windows class.
+    /// </summary>
+    internal static class EvSecurityNewManagedCppSharpHelper_Nix
+    {
+        private const String libPath = @"../Base64/libCVEvExternalExtern.so";
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr createEvSecurityNewWithLocaleIdCheckManagedObj(int localeId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void deleteEvSecurityCheckNewManagedObj(IntPtr obj);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_getErrorCode([MarshalAs(UnmanagedType.U8)] IntPtr obj);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_hasPermissionWithoutAssociation([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int permissionId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canCreateSchedulePolicy([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canDeleteSchedulePolicy([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canEditSchedulePolicy([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canEditCustomReport([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int customReportId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canExecuteCustomReport([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int customReportId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_canRecall([MarshalAs(UnmanagedType.U8)] IntPtr obj,
+                                 int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId, int andOperation);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityNew_hasPermissionForUserOnEntity([MarshalAs(UnmanagedType.U8)] IntPtr obj, int permissionId, int userId, int entityType1, int entityId1);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern string EvSecurityNew_getResponseString([MarshalAs(UnmanagedType.U8)] IntPtr obj);
+    }
+
+    /// <summary>
+    /// Native capability checks. Create the object with one of the create functions and release it
+    /// once with deleteEvSecurityCheckManagedObj. Every check then takes that object as its first
+    /// argument.
+    /// </summary>
+    internal static class EvSecurityCheckManagedCppSharpHelper_Win
+    {
+        private const String libPath = @"..\Base\CVEvExternalExtern.dll";
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr createEvSecurityWithLocaleIdCheckManagedObj(int localeId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void deleteEvSecurityCheckManagedObj(IntPtr obj);
+
+        /// <summary>
+        /// Same as the int form, but takes an unsigned locale id, so values above 2147483647 can be
+        /// passed without going negative.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr createEvSecurityWithLongLocaleIdCheckManagedObj(uint localeId);
+
+        /// <summary>
+        /// Returns a raw pointer, not a copied string. outputSize is filled in by the call and
+        /// gives the number of bytes to read, for example Marshal.PtrToStringAnsi(ptr,
+        /// (int)outputSize). Initialise outputSize before the call, because it is passed by ref.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr EvSecurityCheck_getResponseString([MarshalAs(UnmanagedType.U4)] IntPtr obj, [MarshalAs(UnmanagedType.U4)] ref uint outputSize);
+
+        /// <summary>
+        /// Gives the capability id behind the most recent check on this object. It is only
+        /// meaningful right after that check.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_getLastCapabilityId([MarshalAs(UnmanagedType.U4)] IntPtr obj);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canAdministerAdminSchedule([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canAdministerUser([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canAdminLibrary([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int libraryId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canAdminLibraryMA([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int libraryId, int mediaAgentId, int localeId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canBackup([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        /// <summary>
+        /// Unlike canBackup, the ids here are uint. An int -1 cast to uint arrives as 4294967295,
+        /// not -1.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canBrowse([MarshalAs(UnmanagedType.U4)] IntPtr obj, uint userId, uint commCellId, uint srcClientId, uint appTypeId, uint instanceId, uint backupSetId, uint subClientId, int isEndUser);
+
+        /// <summary>
+        /// The ids are unsigned, in the order user, commcell, monitoring policy, task.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canDeleteLMSchedule([MarshalAs(UnmanagedType.U4)] IntPtr obj, uint userId, uint commcellId, uint monitoringPolicyId, uint taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canEditLMSchedule([MarshalAs(UnmanagedType.U4)] IntPtr obj, uint userId, uint commcellId, uint monitoringPolicyId, uint taskId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canEditShare([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int shareId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canExecuteWorkflow([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int workflowId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageApplication([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageArchive([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int archiveGroupId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageCommServe([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageDownloadCenter([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageImportExport([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int libraryId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageInstallation([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageLicense([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageMAForLib([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int libraryId, int mediaAgentId, int localeId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageOperation([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageOperationByMediaAgent([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int mediaAgentId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageReports([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId);
+
+        /// <summary>
+        /// The order matters: the first id is the user who manages, the second is the user being
+        /// managed. Swapping them asks the opposite question.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageUser([MarshalAs(UnmanagedType.U4)] IntPtr obj, int managerId, int managedId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageVaultTracker([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageVaultTrackerContainer([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int id);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageVaultTrackerLibrary([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int id);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageVaultTrackerPolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int id);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageVaultTrackerShelf([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int id);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canManageWorkflow([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int workflowId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canOverwriteData([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformDownload([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformFullRecovery([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformLicenseUpload([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commcellId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformLiveBrowse([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformLMOperation([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commcellId, int monitoringPolicyId, int opType);
+
+        /// <summary>
+        /// Two output buffers share a single outputSize. Both stagingArea and errorResposne need a
+        /// capacity of at least outputSize, because the library may write up to that many bytes
+        /// into either one. clientId and LMPolicyId are passed by ref and carry results back.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformOnDemandLMUpload([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commcellId, int templateId, [MarshalAs(UnmanagedType.LPStr)] StringBuilder stagingArea, [MarshalAs(UnmanagedType.U4)] ref int clientId, [MarshalAs(UnmanagedType.U4)] ref int LMPolicyId, [MarshalAs(UnmanagedType.LPStr)] StringBuilder errorResposne, uint outputSize);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformShare([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformUpload([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        /// <summary>
+        /// o_isValidClient and o_isValidJob are filled in by the library as flags. They report
+        /// which input was accepted, separate from the returned value.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canPerformWorkFlowFileUpload([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int workFlowId, int clientId, int jobId, [MarshalAs(UnmanagedType.U4)] ref int o_isValidClient, [MarshalAs(UnmanagedType.U4)] ref int o_isValidJob);
+
+        /// <summary>
+        /// The restore checks share a leading parameter order, and subClientId comes after
+        /// dstClientId. outOfPlace, endUser and impersonationProvided are int flags. machineUId is
+        /// marshalled as ANSI text.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canRestoreWithImpersonate([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId, int subClientId, int outOfPlace, int endUser, int impersonationProvided, [MarshalAs(UnmanagedType.LPStr)] String machineUId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canRestoreWithEndUser([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId, int subClientId, int outOfPlace, int endUser);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canRestoreWithOutOfPlace([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId, int subClientId, int outOfPlace);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canRestore([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId, int subClientId);
+
+        /// <summary>
+        /// With no CharSet given, userName is marshalled as an ANSI string. This check takes a
+        /// name, not a numeric user id.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canRunVMe([MarshalAs(UnmanagedType.U4)] IntPtr obj, String userName, int commcellId, int clientId, int appTypeId, int instanceId, int backupSetId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canScheduleBackup([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId);
+
+        /// <summary>
+        /// The scheduled restore checks take no subClientId. dstClientId is followed straight by
+        /// the flags.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canScheduleRestoreWithOutOfPlace([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId, int outOfPlace);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canScheduleRestoreWithImpersonate([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId, int outOfPlace, int endUser, int impersonationProvided, [MarshalAs(UnmanagedType.LPStr)] String machineUId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canScheduleRestore([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int srcClientId, int appTypeId, int instanceId, int backupSetId, int dstClientId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canViewShare([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int shareId);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_canViewShareIncludingExcluded([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int commCellId, int shareId);
+
+        /// <summary>
+        /// The result is written as ANSI text into output, limited to outputSize. Give output a
+        /// capacity of at least outputSize before the call.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_getADUserInfoFromEmail([MarshalAs(UnmanagedType.U4)] IntPtr obj, String login, [MarshalAs(UnmanagedType.LPStr)] StringBuilder output, uint outputSize);
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_userHasCapability([MarshalAs(UnmanagedType.U4)] IntPtr obj, uint userId, uint capabilityId);
+
+        /// <summary>
+        /// entityId is unsigned but entityType is signed. Keep these types when passing values.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_validateClientDataSecurity([MarshalAs(UnmanagedType.U4)] IntPtr obj, uint userId, uint entityId, int entityType);
+
+        /// <summary>
+        /// userId and clientId are 64-bit here, unlike the 32-bit ids in the other checks.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern int EvSecurityCheck_usercanSaveAsScriptAndBrowse([MarshalAs(UnmanagedType.U8)] IntPtr obj, UInt64 userId, UInt64 clientId);
+
+    }
+
+    internal static class NasObjectApi_WIN
+    {
+
+        private const String libPath = @"..\Base\CVEvExternalExtern.dll";
+
+        /// <summary>
+        /// A C# long is always 64 bits, so both option and the return value cross the boundary as
+        /// 64-bit values on every platform. The other parameters are 32-bit.
+        /// </summary>
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern long NasObjectApiManaged_convertNasOption(Int32 commCellId,
+                                                                Int32 destinationClientId, long option, Int32 nasTaskOptions);
+    }
+
+    /// <summary>
+    /// Linux twin of NasObjectApi_WIN, with the same signature.
+    /// </summary>
+    internal static class NasObjectApi_NIX
+    {
+
+        private const String libPath = @"../Base64/libCVEvExternalExtern.so";
+
+        [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
+        public static extern long NasObjectApiManaged_convertNasOption(Int32 commCellId,
+                                                                Int32 destinationClientId, long option, Int32 nasTaskOptions);
+    }
+}
