@@ -479,7 +479,7 @@ namespace EvExternalCppSharp
 		/// with the same name and signature. A change to one must be mirrored in the other, or
 		/// calls on one platform will fail at run time.
 		/// </summary>
-		static class App_EvAlertManaged_Unix
+		internal static class App_EvAlertManaged_Unix
 		{
 			/// <summary>
 			/// Relative library path. The loader resolves it when the first call into this class is
@@ -631,7 +631,7 @@ namespace EvExternalCppSharp
 		/// P/Invoke declarations for Windows. They mirror App_EvAlertManaged_Unix entry for entry,
 		/// and only the library path differs.
 		/// </summary>
-		static class App_EvAlertManaged_Win
+		internal static class App_EvAlertManaged_Win
 		{
 			/// <summary>
 			/// Verbatim string so that the backslashes stay literal path separators.
