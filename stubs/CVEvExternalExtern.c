@@ -144,3 +144,337 @@ void evMessageContainerPushEvMessageContainerObj(void *obj, void *c)
     snprintf(text, sizeof text, "#%d", c != NULL ? ((msgc *)c)->messageId : 0);
     msgc_push(obj, text, msgc_copy(c));
 }
+
+/* ---------------------------------------------------------------- GUI audit */
+
+/* A param holds the message id and arguments of the container it was added from, and the old
+ * and new value where the caller gave them. */
+typedef struct
+{
+    int msgId;
+    char *args;
+    int hasValues;
+    char *oldValue, *newValue;
+    int isList, listOpType;
+} audit_param;
+
+typedef struct
+{
+    int opMsgId, uid, entityType, entityId, operationId;
+    int count;
+    audit_param *params;
+    char *xml;
+} gui_audit;
+
+static int last_audit_operation_id;
+
+static void audit_clear_params(gui_audit *a)
+{
+    for (int i = 0; i < a->count; i++)
+    {
+        free(a->params[i].args);
+        free(a->params[i].oldValue);
+        free(a->params[i].newValue);
+    }
+    free(a->params);
+    a->params = NULL;
+    a->count = 0;
+}
+
+static audit_param *audit_add(gui_audit *a, int msgId, char *args)
+{
+    a->params = realloc(a->params, (a->count + 1) * sizeof *a->params);
+    audit_param *p = &a->params[a->count++];
+    memset(p, 0, sizeof *p);
+    p->msgId = msgId;
+    p->args = args;
+    return p;
+}
+
+/* The container's arguments, joined by commas. */
+static char *container_args(const msgc *m)
+{
+    char *args = standin_strdup("");
+    for (int i = 0; m != NULL && i < m->count; i++)
+        standin_append(&args, "%s%s", i > 0 ? "," : "", m->args[i].text);
+    return args;
+}
+
+static void audit_add_values(gui_audit *a, const msgc *param, const char *oldValue, const char *newValue,
+                             int isList, int listOpType)
+{
+    audit_param *p = audit_add(a, param != NULL ? param->messageId : 0, container_args(param));
+    p->hasValues = 1;
+    p->oldValue = standin_strdup(oldValue);
+    p->newValue = standin_strdup(newValue);
+    p->isList = isList;
+    p->listOpType = listOpType;
+}
+
+static int param_changed(const audit_param *p)
+{
+    return p->hasValues && strcmp(p->oldValue, p->newValue) != 0;
+}
+
+void *createEvGuiAuditObj(void) { return calloc(1, sizeof(gui_audit)); }
+
+void deleteEvGuiAuditObj(void *obj)
+{
+    gui_audit *a = obj;
+    audit_clear_params(a);
+    free(a->xml);
+    free(a);
+}
+
+void evGuiAuditAddGUIAuditParam(void *obj, void *param)
+{
+    audit_add(obj, param != NULL ? ((msgc *)param)->messageId : 0, container_args(param));
+}
+
+void evGuiAuditAddGUIAuditParamForAString(void *obj, void *param, const char *oldValue, const char *newValue)
+{
+    audit_add_values(obj, param, oldValue, newValue, 0, 0);
+}
+
+void evGuiAuditAddGUIAuditParamForList(void *obj, void *param, const char *oldValue, const char *newValue,
+                                       int32_t isList, int32_t listOpType)
+{
+    audit_add_values(obj, param, oldValue, newValue, isList, listOpType);
+}
+
+void evGuiAuditAddGUIAuditParamNumeric(void *obj, void *param, uint32_t oldValue, uint32_t newValue)
+{
+    char oldText[16], newText[16];
+    snprintf(oldText, sizeof oldText, "%u", oldValue);
+    snprintf(newText, sizeof newText, "%u", newValue);
+    audit_add_values(obj, param, oldText, newText, 0, 0);
+}
+
+void evGuiAuditAddGUIAuditParamBool(void *obj, void *param, int32_t oldValue, int32_t newValue)
+{
+    audit_add_values(obj, param, oldValue ? "1" : "0", newValue ? "1" : "0", 0, 0);
+}
+
+void evGuiAuditSetGUIAuditOperation(void *obj, int32_t opMsgId, int32_t uid)
+{
+    gui_audit *a = obj;
+    a->opMsgId = opMsgId;
+    a->uid = uid;
+}
+
+void evGuiAuditClear(void *obj)
+{
+    gui_audit *a = obj;
+    audit_clear_params(a);
+    free(a->xml);
+    memset(a, 0, sizeof *a);
+}
+
+/* Writing the entry gives it the next operation id of this process. */
+static void audit_write(gui_audit *a, const char *entryPoint, const char *when)
+{
+    a->operationId = __atomic_add_fetch(&last_audit_operation_id, 1, __ATOMIC_SEQ_CST);
+    standin_outbox("%s operationId=%d opMsgId=%d uid=%d entity=%d:%d params=%d %s", entryPoint,
+                   a->operationId, a->opMsgId, a->uid, a->entityType, a->entityId, a->count, when);
+}
+
+void evGuiAuditGuiAudit(void *obj) { audit_write(obj, "evGuiAuditGuiAudit", "time=now"); }
+
+void evGuiAuditGuiAuditWithTime(void *obj, uint64_t auditTime)
+{
+    char when[40];
+    snprintf(when, sizeof when, "time=%llu", (unsigned long long)auditTime);
+    audit_write(obj, "evGuiAuditGuiAuditWithTime", when);
+}
+
+void evGuiAuditGuiAuditWithTimeForXmlDiff(void *obj, int64_t auditTime, int32_t severity, int32_t isXmlDiff)
+{
+    char when[80];
+    snprintf(when, sizeof when, "time=%lld severity=%d xmlDiff=%d", (long long)auditTime, severity, isXmlDiff != 0);
+    audit_write(obj, "evGuiAuditGuiAuditWithTimeForXmlDiff", when);
+}
+
+/* Drops the params whose old and new values are equal. */
+void evGuiAuditPrune(void *obj)
+{
+    gui_audit *a = obj;
+    int kept = 0;
+    for (int i = 0; i < a->count; i++)
+    {
+        audit_param *p = &a->params[i];
+        if (p->hasValues && !param_changed(p))
+        {
+            free(p->args);
+            free(p->oldValue);
+            free(p->newValue);
+        }
+        else
+            a->params[kept++] = *p;
+    }
+    a->count = kept;
+}
+
+int32_t evGuiAuditNumParam(void *obj) { return ((gui_audit *)obj)->count; }
+int32_t evGuiAuditInitAuditLevelInDB(void *obj) { (void)obj; return 1; }
+int32_t evGuiAuditGetAuditOpMessageId(void *obj) { return ((gui_audit *)obj)->opMsgId; }
+int32_t evGuiAuditGetAuditOperationId(void *obj) { return ((gui_audit *)obj)->operationId; }
+
+void evGuiAuditSetEntityParam(void *obj, int32_t entityType, int32_t entityId)
+{
+    gui_audit *a = obj;
+    a->entityType = entityType;
+    a->entityId = entityId;
+}
+
+int32_t evGuiAuditIsAnyDiffAdded(void *obj)
+{
+    gui_audit *a = obj;
+    for (int i = 0; i < a->count; i++)
+        if (param_changed(&a->params[i]))
+            return 1;
+    return 0;
+}
+
+/* The entry as UTF-8 XML; the buffer belongs to the audit object. */
+void *evGuiAuditSerializeIntoXml(void *obj, uint32_t *size)
+{
+    gui_audit *a = obj;
+    free(a->xml);
+    a->xml = NULL;
+    standin_append(&a->xml, "<GuiAudit opMsgId=\"%d\" uid=\"%d\" entityType=\"%d\" entityId=\"%d\" operationId=\"%d\">",
+                   a->opMsgId, a->uid, a->entityType, a->entityId, a->operationId);
+    for (int i = 0; i < a->count; i++)
+    {
+        audit_param *p = &a->params[i];
+        char *args = standin_xml_escape(p->args);
+        char *oldValue = standin_xml_escape(p->oldValue);
+        char *newValue = standin_xml_escape(p->newValue);
+        standin_append(&a->xml, "<Param msgId=\"%d\" args=\"%s\" hasValues=\"%d\" old=\"%s\" new=\"%s\" isList=\"%d\" listOpType=\"%d\"/>",
+                       p->msgId, args, p->hasValues, oldValue, newValue, p->isList, p->listOpType);
+        free(args);
+        free(oldValue);
+        free(newValue);
+    }
+    standin_append(&a->xml, "</GuiAudit>");
+    *size = (uint32_t)strlen(a->xml);
+    return a->xml;
+}
+
+/* The value of attribute name inside the tag that starts at tag (malloc'd, "" when missing). */
+static char *xml_attribute(const char *tag, const char *name)
+{
+    const char *end = strchr(tag, '>');
+    char pattern[64];
+    snprintf(pattern, sizeof pattern, " %s=\"", name);
+    const char *start = strstr(tag, pattern);
+    if (start == NULL || end == NULL || start > end)
+        return standin_strdup("");
+    start += strlen(pattern);
+    return standin_xml_unescape(start, strcspn(start, "\""));
+}
+
+static int xml_int_attribute(const char *tag, const char *name)
+{
+    char *text = xml_attribute(tag, name);
+    int value = atoi(text);
+    free(text);
+    return value;
+}
+
+/* Rebuilds the entry from the text that evGuiAuditSerializeIntoXml gives. */
+void evGuiAuditUnSerializeFromXml(void *obj, const char *xml)
+{
+    gui_audit *a = obj;
+    evGuiAuditClear(a);
+    const char *root = xml != NULL ? strstr(xml, "<GuiAudit") : NULL;
+    if (root == NULL)
+        return;
+    a->opMsgId = xml_int_attribute(root, "opMsgId");
+    a->uid = xml_int_attribute(root, "uid");
+    a->entityType = xml_int_attribute(root, "entityType");
+    a->entityId = xml_int_attribute(root, "entityId");
+    a->operationId = xml_int_attribute(root, "operationId");
+    for (const char *tag = strstr(root, "<Param "); tag != NULL; tag = strstr(tag + 1, "<Param "))
+    {
+        audit_param *p = audit_add(a, xml_int_attribute(tag, "msgId"), xml_attribute(tag, "args"));
+        p->hasValues = xml_int_attribute(tag, "hasValues");
+        p->oldValue = xml_attribute(tag, "old");
+        p->newValue = xml_attribute(tag, "new");
+        p->isList = xml_int_attribute(tag, "isList");
+        p->listOpType = xml_int_attribute(tag, "listOpType");
+    }
+}
+
+/* ---------------------------------------------------------------- XML-diff audit */
+
+enum { AUDITDATAADDITIONORREMOVAL = 1, AUDITDATADIFFONLY = 2 };
+#define MGUIAUDIT_PARAMS_VALUE_XMLDIFF_ROOTMESSAGE 0x5500034B
+
+/* Adds one param with the old and the new XML when they differ (AUDITDATADIFFONLY) or when
+ * exactly one of them is empty (AUDITDATAADDITIONORREMOVAL); returns the params added. */
+int32_t XmlDiffManagedAuditHelper_AuditData(int32_t operationId, int32_t userId, const char *oldXml, const char *newXml,
+                                            void *audit, int32_t xmlDiffComparisonOptions, const char *alertXml)
+{
+    gui_audit *a = audit;
+    evGuiAuditSetGUIAuditOperation(a, operationId, userId);
+    int differ = strcmp(oldXml != NULL ? oldXml : "", newXml != NULL ? newXml : "") != 0;
+    int oneEmpty = standin_empty(oldXml) != standin_empty(newXml);
+    if (!((xmlDiffComparisonOptions & AUDITDATADIFFONLY) && differ) &&
+        !((xmlDiffComparisonOptions & AUDITDATAADDITIONORREMOVAL) && oneEmpty))
+        return 0;
+    audit_param *p = audit_add(a, MGUIAUDIT_PARAMS_VALUE_XMLDIFF_ROOTMESSAGE, standin_strdup(alertXml));
+    p->hasValues = 1;
+    p->oldValue = standin_strdup(oldXml);
+    p->newValue = standin_strdup(newXml);
+    return 1;
+}
+
+/* ---------------------------------------------------------------- admin task checks */
+
+/* A positive task, archive group, copy or store id is known (and its task must run); a task that
+ * must run gets the next event id of this process. */
+static int last_event_id;
+
+static int32_t task_must_run(int32_t taskId, int32_t *eventId)
+{
+    if (taskId <= 0)
+        return 0;
+    *eventId = __atomic_add_fetch(&last_event_id, 1, __ATOMIC_SEQ_CST);
+    return 1;
+}
+
+int32_t AdminObjectApiManaged_doesAutoCopyTaskNeedToBeRun(int32_t taskId, int32_t *eventId)
+{
+    return task_must_run(taskId, eventId);
+}
+
+int32_t AdminObjectApiManaged_doesContentIndexingTaskNeedToRun(int32_t taskId, int32_t *eventId)
+{
+    return task_must_run(taskId, eventId);
+}
+
+int32_t AdminObjectApiManaged_doesAutoSnapBackupCopyTaskNeedToBeRun(int32_t archGrpId) { return archGrpId > 0; }
+int32_t AdminObjectApiManaged_isValidSIDBVersion(int32_t copyId, int32_t SIDBStoreId) { return copyId > 0 && SIDBStoreId > 0; }
+
+/* malloc'd UTF-8 text naming the task and the verdict, freed by libIxdaVel's delete_serialize_output. */
+static void *task_list_output(const char *task, int32_t taskId, int32_t *errorCode, uint32_t *size)
+{
+    char *text = NULL;
+    if (taskId > 0)
+        standin_append(&text, "<TaskList task=\"%s\" taskId=\"%d\" verdict=\"run\"/>", task, taskId);
+    else
+        standin_append(&text, "<TaskList task=\"%s\" taskId=\"%d\" verdict=\"unknown task\"/>", task, taskId);
+    *errorCode = taskId > 0 ? 0 : 1;
+    *size = (uint32_t)strlen(text);
+    return text;
+}
+
+void *AdminObjectApiManaged_doesAutoCopyTaskNeedToBeRunWithListOutput(int32_t taskId, int32_t *errorCode, uint32_t *size)
+{
+    return task_list_output("AutoCopy", taskId, errorCode, size);
+}
+
+void *AdminObjectApiManaged_doesAutoDDBVerifyTaskNeedToBeRunWithListOutput(int32_t taskId, int32_t *errorCode, uint32_t *size)
+{
+    return task_list_output("AutoDDBVerify", taskId, errorCode, size);
+}

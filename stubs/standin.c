@@ -93,3 +93,54 @@ int standin_empty(const char *s)
 {
     return s == NULL || s[0] == '\0';
 }
+
+void standin_append(char **buf, const char *fmt, ...)
+{
+    va_list args;
+    va_start(args, fmt);
+    int extra = vsnprintf(NULL, 0, fmt, args);
+    va_end(args);
+    size_t len = *buf != NULL ? strlen(*buf) : 0;
+    *buf = realloc(*buf, len + extra + 1);
+    va_start(args, fmt);
+    vsnprintf(*buf + len, extra + 1, fmt, args);
+    va_end(args);
+}
+
+char *standin_xml_escape(const char *s)
+{
+    char *out = standin_strdup("");
+    for (; s != NULL && *s; s++)
+    {
+        switch (*s)
+        {
+        case '&': standin_append(&out, "&amp;"); break;
+        case '<': standin_append(&out, "&lt;"); break;
+        case '>': standin_append(&out, "&gt;"); break;
+        case '"': standin_append(&out, "&quot;"); break;
+        default: standin_append(&out, "%c", *s);
+        }
+    }
+    return out;
+}
+
+char *standin_xml_unescape(const char *s, size_t len)
+{
+    static const char *entities[][2] = {{"&amp;", "&"}, {"&lt;", "<"}, {"&gt;", ">"}, {"&quot;", "\""}};
+    char *out = calloc(len + 1, 1);
+    size_t n = 0;
+    for (size_t i = 0; i < len; i++)
+    {
+        size_t e = 0;
+        while (e < 4 && strncmp(s + i, entities[e][0], strlen(entities[e][0])) != 0)
+            e++;
+        if (e < 4)
+        {
+            out[n++] = entities[e][1][0];
+            i += strlen(entities[e][0]) - 1;
+        }
+        else
+            out[n++] = s[i];
+    }
+    return out;
+}

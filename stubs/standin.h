@@ -22,6 +22,13 @@ void standin_copy(char *dst, size_t size, const char *src);
 /* malloc'd copy of s, or of "" when s is NULL. */
 char *standin_strdup(const char *s);
 
+/* Appends printf-style text to the malloc'd string *buf (NULL starts a new one). */
+void standin_append(char **buf, const char *fmt, ...);
+
+/* malloc'd copy of s with & < > " written as XML entities, and its reverse. */
+char *standin_xml_escape(const char *s);
+char *standin_xml_unescape(const char *s, size_t len);
+
 /* 1 when s is NULL or "". */
 int standin_empty(const char *s);
 

@@ -8,6 +8,10 @@ static class StandIn
 {
     static readonly string Folder = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "Base64"));
 
+    /// <summary>Each test run starts with an empty outbox.</summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void ClearOutbox() => File.Delete(Path.Combine(Folder, "outbox.log"));
+
     /// <summary>The outbox lines of one entry point that contain every given value.</summary>
     public static string[] Outbox(string entryPoint, params string[] values)
     {
