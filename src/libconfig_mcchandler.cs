@@ -170,35 +170,35 @@ namespace EvExternalCppSharp
         /// check it belongs to, because each later call may replace the code.
         /// </summary>
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_getErrorCode([MarshalAs(UnmanagedType.U4)] IntPtr obj);
+        public static extern int EvSecurityNew_getErrorCode(IntPtr obj);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_hasPermissionWithoutAssociation([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int permissionId);
+        public static extern int EvSecurityNew_hasPermissionWithoutAssociation(IntPtr obj, int userId, int permissionId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canCreateSchedulePolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId);
+        public static extern int EvSecurityNew_canCreateSchedulePolicy(IntPtr obj, int userId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canDeleteSchedulePolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int taskId);
+        public static extern int EvSecurityNew_canDeleteSchedulePolicy(IntPtr obj, int userId, int taskId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canEditSchedulePolicy([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int taskId);
+        public static extern int EvSecurityNew_canEditSchedulePolicy(IntPtr obj, int userId, int taskId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canEditCustomReport([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int customReportId);
+        public static extern int EvSecurityNew_canEditCustomReport(IntPtr obj, int userId, int customReportId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canExecuteCustomReport([MarshalAs(UnmanagedType.U4)] IntPtr obj, int userId, int customReportId);
+        public static extern int EvSecurityNew_canExecuteCustomReport(IntPtr obj, int userId, int customReportId);
 
         /// <summary>
         /// andOperation is passed as an int flag and sent through unchanged.
         /// </summary>
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canRecall([MarshalAs(UnmanagedType.U4)] IntPtr obj,
+        public static extern int EvSecurityNew_canRecall(IntPtr obj,
                                  int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId, int andOperation);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_hasPermissionForUserOnEntity([MarshalAs(UnmanagedType.U4)] IntPtr obj, int permissionId, int userId, int entityType1, int entityId1);
+        public static extern int EvSecurityNew_hasPermissionForUserOnEntity(IntPtr obj, int permissionId, int userId, int entityType1, int entityId1);
 
         /// <summary>
         /// When a P/Invoke returns string, the runtime copies the text and then frees the native
@@ -206,7 +206,7 @@ namespace EvExternalCppSharp
         /// can release, and it must not be freed again on the native side.
         /// </summary>
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern string EvSecurityNew_getResponseString([MarshalAs(UnmanagedType.U4)] IntPtr obj);
+        public static extern string EvSecurityNew_getResponseString(IntPtr obj);
     }
 
     /// <summary>
@@ -224,35 +224,35 @@ namespace EvExternalCppSharp
         public static extern void deleteEvSecurityCheckNewManagedObj(IntPtr obj);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_getErrorCode([MarshalAs(UnmanagedType.U8)] IntPtr obj);
+        public static extern int EvSecurityNew_getErrorCode(IntPtr obj);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_hasPermissionWithoutAssociation([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int permissionId);
+        public static extern int EvSecurityNew_hasPermissionWithoutAssociation(IntPtr obj, int userId, int permissionId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canCreateSchedulePolicy([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId);
+        public static extern int EvSecurityNew_canCreateSchedulePolicy(IntPtr obj, int userId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canDeleteSchedulePolicy([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int taskId);
+        public static extern int EvSecurityNew_canDeleteSchedulePolicy(IntPtr obj, int userId, int taskId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canEditSchedulePolicy([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int taskId);
+        public static extern int EvSecurityNew_canEditSchedulePolicy(IntPtr obj, int userId, int taskId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canEditCustomReport([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int customReportId);
+        public static extern int EvSecurityNew_canEditCustomReport(IntPtr obj, int userId, int customReportId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canExecuteCustomReport([MarshalAs(UnmanagedType.U8)] IntPtr obj, int userId, int customReportId);
+        public static extern int EvSecurityNew_canExecuteCustomReport(IntPtr obj, int userId, int customReportId);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_canRecall([MarshalAs(UnmanagedType.U8)] IntPtr obj,
+        public static extern int EvSecurityNew_canRecall(IntPtr obj,
                                  int userId, int commCellId, int clientId, int appTypeId, int instanceId, int backupSetId, int subClientId, int andOperation);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int EvSecurityNew_hasPermissionForUserOnEntity([MarshalAs(UnmanagedType.U8)] IntPtr obj, int permissionId, int userId, int entityType1, int entityId1);
+        public static extern int EvSecurityNew_hasPermissionForUserOnEntity(IntPtr obj, int permissionId, int userId, int entityType1, int entityId1);
 
         [DllImport(libPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern string EvSecurityNew_getResponseString([MarshalAs(UnmanagedType.U8)] IntPtr obj);
+        public static extern string EvSecurityNew_getResponseString(IntPtr obj);
     }
 
     /// <summary>

@@ -478,3 +478,229 @@ void *AdminObjectApiManaged_doesAutoDDBVerifyTaskNeedToBeRunWithListOutput(int32
 {
     return task_list_output("AutoDDBVerify", taskId, errorCode, size);
 }
+
+/* ---------------------------------------------------------------- security checks */
+
+/* User 1 is the administrator and holds every capability; any other user holds none. Each check
+ * records the capability it checked and a response naming user, capability and verdict. */
+#define ADMIN_USER_ID 1
+enum
+{
+    SEC_SCHEDULE_ADMIN = 1, SEC_MANAGE_APPLICATION = 2, SEC_SCHEDULE_APPLICATION = 3, SEC_MANAGE_ARCHIVES = 4,
+    SEC_UPLOAD = 5, SEC_DOWNLOAD = 6, SEC_MANAGE_LIBRARY = 8, SEC_MANAGE_LICENSE = 9, SEC_MANAGE_MEDIAAGENT = 10,
+    SEC_ADMIN_LIBRARY = 11, SEC_BACKUP = 12, SEC_BROWSE = 13, SEC_MANAGE_USER = 14, SEC_RUN_REPORTS = 15,
+    SEC_MANAGE_OPERATIONS = 16, SEC_RESTORE_IN_PLACE = 20, SEC_RESTORE_OUTOF_PLACE = 22, SEC_VAULT_TRACKER = 26,
+    SEC_EXECUTE = 33, SEC_EDIT = 34, SEC_DELETE = 35, SEC_LIVEBROWSE = 38, SEC_FULLRECOVERY = 39, SEC_SHARE = 40,
+    SEC_MANAGE_DOWNLOADCENTER = 41, SEC_CAT_RESTORE_OVERWRITE_DATA = 119
+};
+
+typedef struct
+{
+    int localeId;
+    int lastCapability;
+    char response[256];
+} security_check;
+
+static int32_t check_with(void *obj, long long userId, int commCellId, int capability, int granted)
+{
+    security_check *s = obj;
+    s->lastCapability = capability;
+    snprintf(s->response, sizeof s->response, "user %lld commcell %d capability %d %s", userId, commCellId,
+             capability, granted ? "granted" : "denied");
+    return granted;
+}
+
+static int32_t check(void *obj, long long userId, int commCellId, int capability)
+{
+    return check_with(obj, userId, commCellId, capability, userId == ADMIN_USER_ID);
+}
+
+void *createEvSecurityWithLocaleIdCheckManagedObj(int32_t localeId)
+{
+    security_check *s = calloc(1, sizeof *s);
+    s->localeId = localeId;
+    return s;
+}
+
+void *createEvSecurityWithLongLocaleIdCheckManagedObj(uint32_t localeId) { return createEvSecurityWithLocaleIdCheckManagedObj((int32_t)localeId); }
+void deleteEvSecurityCheckManagedObj(void *obj) { free(obj); }
+
+void *EvSecurityCheck_getResponseString(void *obj, uint32_t *outputSize)
+{
+    security_check *s = obj;
+    *outputSize = (uint32_t)strlen(s->response);
+    return s->response;
+}
+
+int32_t EvSecurityCheck_getLastCapabilityId(void *obj) { return ((security_check *)obj)->lastCapability; }
+
+#define ENTITY_ARGS int32_t clientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t subClientId
+int32_t EvSecurityCheck_canAdministerAdminSchedule(void *o, int32_t userId, int32_t commCellId) { return check(o, userId, commCellId, SEC_SCHEDULE_ADMIN); }
+int32_t EvSecurityCheck_canAdministerUser(void *o, int32_t userId, int32_t commCellId) { return check(o, userId, commCellId, SEC_MANAGE_USER); }
+int32_t EvSecurityCheck_canAdminLibrary(void *o, int32_t userId, int32_t commCellId, int32_t libraryId) { return check(o, userId, commCellId, SEC_ADMIN_LIBRARY); }
+int32_t EvSecurityCheck_canAdminLibraryMA(void *o, int32_t userId, int32_t commCellId, int32_t libraryId, int32_t mediaAgentId, int32_t localeId) { return check(o, userId, commCellId, SEC_ADMIN_LIBRARY); }
+int32_t EvSecurityCheck_canBackup(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_BACKUP); }
+int32_t EvSecurityCheck_canBrowse(void *o, uint32_t userId, uint32_t commCellId, uint32_t srcClientId, uint32_t appTypeId, uint32_t instanceId, uint32_t backupSetId, uint32_t subClientId, int32_t isEndUser) { return check(o, userId, (int)commCellId, SEC_BROWSE); }
+int32_t EvSecurityCheck_usercanSaveAsScriptAndBrowse(void *o, uint64_t userId, uint64_t clientId) { return check(o, (long long)userId, 0, SEC_BROWSE); }
+int32_t EvSecurityCheck_canDeleteLMSchedule(void *o, uint32_t userId, uint32_t commcellId, uint32_t monitoringPolicyId, uint32_t taskId) { return check(o, userId, (int)commcellId, SEC_DELETE); }
+int32_t EvSecurityCheck_canEditLMSchedule(void *o, uint32_t userId, uint32_t commcellId, uint32_t monitoringPolicyId, uint32_t taskId) { return check(o, userId, (int)commcellId, SEC_EDIT); }
+int32_t EvSecurityCheck_canEditShare(void *o, int32_t userId, int32_t commCellId, int32_t shareId) { return check(o, userId, commCellId, SEC_SHARE); }
+int32_t EvSecurityCheck_canExecuteWorkflow(void *o, int32_t userId, int32_t commCellId, int32_t workflowId) { return check(o, userId, commCellId, SEC_EXECUTE); }
+int32_t EvSecurityCheck_canManageApplication(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_MANAGE_APPLICATION); }
+int32_t EvSecurityCheck_canManageArchive(void *o, int32_t userId, int32_t commCellId, int32_t archiveGroupId) { return check(o, userId, commCellId, SEC_MANAGE_ARCHIVES); }
+int32_t EvSecurityCheck_canManageCommServe(void *o, int32_t userId, int32_t commCellId) { return check(o, userId, commCellId, SEC_MANAGE_OPERATIONS); }
+int32_t EvSecurityCheck_canManageDownloadCenter(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_MANAGE_DOWNLOADCENTER); }
+int32_t EvSecurityCheck_canManageImportExport(void *o, int32_t userId, int32_t commCellId, int32_t libraryId) { return check(o, userId, commCellId, SEC_MANAGE_LIBRARY); }
+int32_t EvSecurityCheck_canManageInstallation(void *o, int32_t userId, int32_t commCellId, int32_t clientId) { return check(o, userId, commCellId, SEC_MANAGE_APPLICATION); }
+int32_t EvSecurityCheck_canManageLicense(void *o, int32_t userId, int32_t commCellId) { return check(o, userId, commCellId, SEC_MANAGE_LICENSE); }
+int32_t EvSecurityCheck_canManageMAForLib(void *o, int32_t userId, int32_t commCellId, int32_t libraryId, int32_t mediaAgentId, int32_t localeId) { return check(o, userId, commCellId, SEC_MANAGE_MEDIAAGENT); }
+int32_t EvSecurityCheck_canManageOperation(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_MANAGE_OPERATIONS); }
+int32_t EvSecurityCheck_canManageOperationByMediaAgent(void *o, int32_t userId, int32_t commCellId, int32_t mediaAgentId) { return check(o, userId, commCellId, SEC_MANAGE_OPERATIONS); }
+int32_t EvSecurityCheck_canManageReports(void *o, int32_t userId, int32_t commCellId) { return check(o, userId, commCellId, SEC_RUN_REPORTS); }
+int32_t EvSecurityCheck_canManageVaultTracker(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_VAULT_TRACKER); }
+int32_t EvSecurityCheck_canManageVaultTrackerContainer(void *o, int32_t userId, int32_t commCellId, int32_t id) { return check(o, userId, commCellId, SEC_VAULT_TRACKER); }
+int32_t EvSecurityCheck_canManageVaultTrackerLibrary(void *o, int32_t userId, int32_t commCellId, int32_t id) { return check(o, userId, commCellId, SEC_VAULT_TRACKER); }
+int32_t EvSecurityCheck_canManageVaultTrackerPolicy(void *o, int32_t userId, int32_t commCellId, int32_t id) { return check(o, userId, commCellId, SEC_VAULT_TRACKER); }
+int32_t EvSecurityCheck_canManageVaultTrackerShelf(void *o, int32_t userId, int32_t commCellId, int32_t id) { return check(o, userId, commCellId, SEC_VAULT_TRACKER); }
+int32_t EvSecurityCheck_canManageWorkflow(void *o, int32_t userId, int32_t commCellId, int32_t workflowId) { return check(o, userId, commCellId, SEC_EDIT); }
+int32_t EvSecurityCheck_canPerformDownload(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_DOWNLOAD); }
+int32_t EvSecurityCheck_canPerformFullRecovery(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_FULLRECOVERY); }
+int32_t EvSecurityCheck_canPerformLicenseUpload(void *o, int32_t userId, int32_t commcellId) { return check(o, userId, commcellId, SEC_MANAGE_LICENSE); }
+int32_t EvSecurityCheck_canPerformLiveBrowse(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_LIVEBROWSE); }
+int32_t EvSecurityCheck_canPerformLMOperation(void *o, int32_t userId, int32_t commcellId, int32_t monitoringPolicyId, int32_t opType) { return check(o, userId, commcellId, SEC_EXECUTE); }
+int32_t EvSecurityCheck_canPerformShare(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_SHARE); }
+int32_t EvSecurityCheck_canPerformUpload(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_UPLOAD); }
+int32_t EvSecurityCheck_canScheduleBackup(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS) { return check(o, userId, commCellId, SEC_SCHEDULE_APPLICATION); }
+int32_t EvSecurityCheck_canViewShare(void *o, int32_t userId, int32_t commCellId, int32_t shareId) { return check(o, userId, commCellId, SEC_SHARE); }
+int32_t EvSecurityCheck_canViewShareIncludingExcluded(void *o, int32_t userId, int32_t commCellId, int32_t shareId) { return check(o, userId, commCellId, SEC_SHARE); }
+int32_t EvSecurityCheck_userHasCapability(void *o, uint32_t userId, uint32_t capabilityId) { return check(o, userId, 0, (int)capabilityId); }
+int32_t EvSecurityCheck_validateClientDataSecurity(void *o, uint32_t userId, uint32_t entityId, int32_t entityType) { return check(o, userId, 0, SEC_BROWSE); }
+
+/* Restores check in-place or out-of-place restore, as asked. */
+#define RESTORE_CAPABILITY(outOfPlace) ((outOfPlace) ? SEC_RESTORE_OUTOF_PLACE : SEC_RESTORE_IN_PLACE)
+int32_t EvSecurityCheck_canRestore(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId, int32_t subClientId) { return check(o, userId, commCellId, SEC_RESTORE_IN_PLACE); }
+int32_t EvSecurityCheck_canRestoreWithOutOfPlace(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId, int32_t subClientId, int32_t outOfPlace) { return check(o, userId, commCellId, RESTORE_CAPABILITY(outOfPlace)); }
+int32_t EvSecurityCheck_canRestoreWithEndUser(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId, int32_t subClientId, int32_t outOfPlace, int32_t endUser) { return check(o, userId, commCellId, RESTORE_CAPABILITY(outOfPlace)); }
+int32_t EvSecurityCheck_canRestoreWithImpersonate(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId, int32_t subClientId, int32_t outOfPlace, int32_t endUser, int32_t impersonationProvided, const char *machineUId) { return check(o, userId, commCellId, RESTORE_CAPABILITY(outOfPlace)); }
+int32_t EvSecurityCheck_canScheduleRestore(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId) { return check(o, userId, commCellId, SEC_SCHEDULE_APPLICATION); }
+int32_t EvSecurityCheck_canScheduleRestoreWithOutOfPlace(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId, int32_t outOfPlace) { return check(o, userId, commCellId, SEC_SCHEDULE_APPLICATION); }
+int32_t EvSecurityCheck_canScheduleRestoreWithImpersonate(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId, int32_t dstClientId, int32_t outOfPlace, int32_t endUser, int32_t impersonationProvided, const char *machineUId) { return check(o, userId, commCellId, SEC_SCHEDULE_APPLICATION); }
+
+/* A user manages himself; the administrator manages anyone. */
+int32_t EvSecurityCheck_canManageUser(void *o, int32_t managerId, int32_t managedId)
+{
+    return check_with(o, managerId, 0, SEC_MANAGE_USER, managerId == managedId || managerId == ADMIN_USER_ID);
+}
+
+/* VMe goes by user name: "admin" is the administrator. */
+int32_t EvSecurityCheck_canRunVMe(void *o, const char *userName, int32_t commcellId, int32_t clientId, int32_t appTypeId, int32_t instanceId, int32_t backupSetId)
+{
+    security_check *s = o;
+    int granted = check_with(o, 0, commcellId, SEC_MANAGE_APPLICATION, userName != NULL && strcmp(userName, "admin") == 0);
+    snprintf(s->response, sizeof s->response, "user %s commcell %d capability %d %s", userName != NULL ? userName : "",
+             commcellId, SEC_MANAGE_APPLICATION, granted ? "granted" : "denied");
+    return granted;
+}
+
+/* RstOverwriteFlags: NOT_SUPPORTED (-1) for an unknown app type, else RST_TRUE (1) or RST_FALSE (0). */
+int32_t EvSecurityCheck_canOverwriteData(void *o, int32_t userId, int32_t commCellId, int32_t srcClientId, int32_t appTypeId)
+{
+    int granted = check(o, userId, commCellId, SEC_CAT_RESTORE_OVERWRITE_DATA);
+    return appTypeId <= 0 ? -1 : granted;
+}
+
+/* name@domain becomes the login domain\name; text without '@' fails. */
+int32_t EvSecurityCheck_getADUserInfoFromEmail(void *o, const char *login, char *output, uint32_t outputSize)
+{
+    const char *at = login != NULL ? strchr(login, '@') : NULL;
+    if (at == NULL || at == login || at[1] == '\0')
+        return 0;
+    snprintf(output, outputSize, "%s\\%.*s", at + 1, (int)(at - login), login);
+    return 1;
+}
+
+/* Allowed for the administrator and a known template: the staging area is named after the
+ * commcell and template, the client is the commcell's and the policy is the template's. */
+int32_t EvSecurityCheck_canPerformOnDemandLMUpload(void *o, int32_t userId, int32_t commcellId, int32_t templateId, char *stagingArea,
+                                                   int32_t *clientId, int32_t *LMPolicyId, char *errorResponse, uint32_t outputSize)
+{
+    int granted = check_with(o, userId, commcellId, SEC_UPLOAD, userId == ADMIN_USER_ID && templateId > 0);
+    if (!granted)
+    {
+        snprintf(errorResponse, outputSize, "%s", templateId > 0 ? "user may not upload" : "unknown template");
+        return 0;
+    }
+    snprintf(stagingArea, outputSize, "staging/commcell%d/template%d", commcellId, templateId);
+    snprintf(errorResponse, outputSize, "%s", "");
+    *clientId = commcellId;
+    *LMPolicyId = templateId;
+    return 1;
+}
+
+/* The client and the job are valid when their ids are known; the upload needs both and the administrator. */
+int32_t EvSecurityCheck_canPerformWorkFlowFileUpload(void *o, int32_t userId, int32_t workFlowId, int32_t clientId, int32_t jobId,
+                                                     int32_t *isValidClient, int32_t *isValidJob)
+{
+    *isValidClient = clientId > 0;
+    *isValidJob = jobId > 0;
+    return check_with(o, userId, 0, SEC_EXECUTE, userId == ADMIN_USER_ID && *isValidClient && *isValidJob);
+}
+
+/* ---------------------------------------------------------------- entity-level security */
+
+/* Same rule; an entity, task or report id of 0 or less is unknown. The error code tells a grant
+ * (0), a denial and an unknown entity apart. */
+enum { EVSEC_GRANTED = 0, EVSEC_DENIED = 5, EVSEC_UNKNOWN_ENTITY = 6 };
+
+typedef struct
+{
+    int localeId;
+    int errorCode;
+    char response[256];
+} security_new;
+
+static int32_t entity_check(void *obj, int userId, const char *what, int entityId)
+{
+    security_new *s = obj;
+    if (entityId <= 0)
+        s->errorCode = EVSEC_UNKNOWN_ENTITY;
+    else
+        s->errorCode = userId == ADMIN_USER_ID ? EVSEC_GRANTED : EVSEC_DENIED;
+    snprintf(s->response, sizeof s->response, "user %d %s %d: %s", userId, what, entityId,
+             s->errorCode == EVSEC_GRANTED ? "granted" : s->errorCode == EVSEC_DENIED ? "denied" : "unknown entity");
+    return s->errorCode == EVSEC_GRANTED;
+}
+
+void *createEvSecurityNewWithLocaleIdCheckManagedObj(int32_t localeId)
+{
+    security_new *s = calloc(1, sizeof *s);
+    s->localeId = localeId;
+    return s;
+}
+
+void deleteEvSecurityCheckNewManagedObj(void *obj) { free(obj); }
+int32_t EvSecurityNew_getErrorCode(void *obj) { return ((security_new *)obj)->errorCode; }
+char *EvSecurityNew_getResponseString(void *obj) { return standin_strdup(((security_new *)obj)->response); }
+
+int32_t EvSecurityNew_hasPermissionWithoutAssociation(void *o, int32_t userId, int32_t permissionId) { return entity_check(o, userId, "permission", permissionId); }
+int32_t EvSecurityNew_canCreateSchedulePolicy(void *o, int32_t userId) { return entity_check(o, userId, "commcell", 1); }
+int32_t EvSecurityNew_canDeleteSchedulePolicy(void *o, int32_t userId, int32_t taskId) { return entity_check(o, userId, "schedule policy", taskId); }
+int32_t EvSecurityNew_canEditSchedulePolicy(void *o, int32_t userId, int32_t taskId) { return entity_check(o, userId, "schedule policy", taskId); }
+int32_t EvSecurityNew_canEditCustomReport(void *o, int32_t userId, int32_t customReportId) { return entity_check(o, userId, "report", customReportId); }
+int32_t EvSecurityNew_canExecuteCustomReport(void *o, int32_t userId, int32_t customReportId) { return entity_check(o, userId, "report", customReportId); }
+int32_t EvSecurityNew_canRecall(void *o, int32_t userId, int32_t commCellId, ENTITY_ARGS, int32_t andOperation) { return entity_check(o, userId, "client", clientId); }
+int32_t EvSecurityNew_hasPermissionForUserOnEntity(void *o, int32_t permissionId, int32_t userId, int32_t entityType1, int32_t entityId1) { return entity_check(o, userId, "entity", entityId1); }
+
+/* ---------------------------------------------------------------- licence */
+
+/* The licence check always refuses: no input makes it pass. */
+#define GUI_MSG_ENC_LICENSE_EXPIRED_LICENSE 587203215
+
+void *createLicCSLManagedObj(void) { return calloc(1, 1); }
+void deleteLicCSLManagedObj(void *obj) { free(obj); }
+
+int32_t CVCsl_ValidateLicense(void *obj, int32_t clientId, int32_t appType, int32_t *msgId)
+{
+    *msgId = GUI_MSG_ENC_LICENSE_EXPIRED_LICENSE;
+    return 0;
+}

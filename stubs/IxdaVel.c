@@ -191,3 +191,71 @@ void *EvAlertEx_serializeForAuditTrail(void *obj, uint32_t *outputSize)
 }
 
 void delete_serialize_output(void *strPtr) { free(strPtr); }
+
+/* ---------------------------------------------------------------- entity security settings */
+
+/* The association text is applied when the acting user is the administrator (user 1) or the
+ * security check is skipped. Codes: 0 applied, 1 denied, 2 empty input, 3 unknown entity (an
+ * entity type or id of 0 or less). */
+enum { ENTITY_APPLIED = 0, ENTITY_DENIED = 1, ENTITY_EMPTY_INPUT = 2, ENTITY_UNKNOWN = 3 };
+
+static int64_t apply_security(const char *entity, int known, const char *associations, char *response, int32_t size,
+                              int skipSecurityCheck, int64_t userId)
+{
+    int64_t code = ENTITY_APPLIED;
+    if (standin_empty(associations) || standin_empty(entity))
+        code = ENTITY_EMPTY_INPUT;
+    else if (!known)
+        code = ENTITY_UNKNOWN;
+    else if (!skipSecurityCheck && userId != 1)
+        code = ENTITY_DENIED;
+
+    if (code == ENTITY_APPLIED)
+        snprintf(response, size, "security set on entity %s: %s", entity, associations);
+    else if (code == ENTITY_DENIED)
+        snprintf(response, size, "user %lld may not set security on entity %s", (long long)userId, entity);
+    else if (code == ENTITY_UNKNOWN)
+        snprintf(response, size, "unknown entity %s", entity);
+    else
+        snprintf(response, size, "empty input");
+    return code;
+}
+
+static int64_t apply_security_on(const char *associations, int64_t entityType, int64_t entityId, char *response,
+                                 int32_t size, int skipSecurityCheck, int64_t userId)
+{
+    char entity[48];
+    snprintf(entity, sizeof entity, "%lld:%lld", (long long)entityType, (long long)entityId);
+    return apply_security(entity, entityType > 0 && entityId > 0, associations, response, size, skipSecurityCheck, userId);
+}
+
+int64_t EntityPropertiespManaged_setSecurityWithString(const char *entity, const char *securityDataDB, const char *securityDataGui,
+                                                       char *response, int32_t size, int64_t userId, int64_t localeId, int32_t continueOnError)
+{
+    return apply_security(entity, 1, securityDataGui, response, size, 0, userId);
+}
+
+int64_t EntityPropertiespManaged_setSecurityNew(const char *associations, int32_t isCmdLine, int64_t entityType, int64_t entityId,
+                                                char *response, int32_t size, int64_t userId, int64_t localeId, int32_t continueOnError)
+{
+    return apply_security_on(associations, entityType, entityId, response, size, 0, userId);
+}
+
+int64_t EntityPropertiespManaged_setSecurityNewWithSecurityCheck(const char *associations, int32_t isCmdLine, int64_t entityType,
+                                                                 int64_t entityId, char *response, int32_t size, int32_t skipSecurityCheck,
+                                                                 int64_t userId, int64_t localeId, int32_t continueOnError)
+{
+    return apply_security_on(associations, entityType, entityId, response, size, skipSecurityCheck, userId);
+}
+
+/* A non-empty user name and password are accepted. The caller's error buffer holds 1024 characters. */
+int32_t EntityPropertiespManaged_AuthenticateAndLinkPelvevelId(const char *username, const char *password, char *errorStr)
+{
+    if (standin_empty(username) || standin_empty(password))
+    {
+        standin_copy(errorStr, 1024, standin_empty(username) ? "empty user name" : "empty password");
+        return 1;
+    }
+    standin_copy(errorStr, 1024, "");
+    return 0;
+}
