@@ -364,9 +364,9 @@ namespace EvExternalCppSharp
         {
             bool bOk = false;
             if (Util.IsWindows())
-                bOk = CVJobClient_WIN.CVJobClientManaged_complete(m_pCVJobCtrlClient, inStatus, flags, restartPhase, pendingCause) > 0;
+                bOk = CVJobClient_WIN.CVJobClientManaged_complete(m_pCVBkpJobClient, inStatus, flags, restartPhase, pendingCause) > 0;
             else
-                bOk = CVJobClient_NIX.CVJobClientManaged_complete(m_pCVJobCtrlClient, inStatus, flags, restartPhase, pendingCause) > 0;
+                bOk = CVJobClient_NIX.CVJobClientManaged_complete(m_pCVBkpJobClient, inStatus, flags, restartPhase, pendingCause) > 0;
             GC.KeepAlive(this);
             return bOk;
         }

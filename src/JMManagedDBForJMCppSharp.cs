@@ -40,9 +40,9 @@ namespace EvExternalCppSharp
           Boolean retVal = false;
           if (Util.IsWindows()){
 
-            // Both GetPriorities imports share one entry point and differ only in their parameter
-            // lists. This three-argument form maps any positive native result to true, and zero or
-            // a negative result to false.
+            // The three-argument import is bound to its own entry point,
+            // CVManageDBForJMAreJobsRunningForAgentLessPolicy. It maps any positive native result
+            // to true, and zero or a negative result to false.
             retVal = (JMManagedDBForJM_Win.CVManageDBForJMGetPriorities(this.m_CVManagedDBForJM, agentLessPolicyId, (ignoreStoppedJobs == true ? 1 : 0)) > 0 ? true : false);
           }else{
            retVal = (JMManagedDBForJM_Nix.CVManageDBForJMGetPriorities(this.m_CVManagedDBForJM, agentLessPolicyId, (ignoreStoppedJobs == true ? 1 : 0)) > 0 ? true : false);
@@ -119,7 +119,7 @@ namespace EvExternalCppSharp
             [DllImport(libPath, EntryPoint = "deleteCVManageDBForJM")]
             public static extern void deleteCVManageDBForJM(IntPtr obj);
 
-            [DllImport(libPath, EntryPoint = "CVManageDBForJMGetPriorities")]
+            [DllImport(libPath, EntryPoint = "CVManageDBForJMAreJobsRunningForAgentLessPolicy")]
             public static extern Int32 CVManageDBForJMGetPriorities(IntPtr obj,  UInt32  agentLessPolicyId,  Int32  ignoreStoppedJobs);
 
             [DllImport(libPath, EntryPoint = "CVManageDBForJMGetPriorities")]
@@ -142,7 +142,7 @@ namespace EvExternalCppSharp
             [DllImport(libPath, EntryPoint = "deleteCVManageDBForJM")]
             public static extern void deleteCVManageDBForJM(IntPtr obj);
 
-            [DllImport(libPath, EntryPoint = "CVManageDBForJMGetPriorities")]
+            [DllImport(libPath, EntryPoint = "CVManageDBForJMAreJobsRunningForAgentLessPolicy")]
             public static extern Int32 CVManageDBForJMGetPriorities(IntPtr obj,  UInt32  agentLessPolicyId,  Int32  ignoreStoppedJobs);
 
             [DllImport(libPath, EntryPoint = "CVManageDBForJMGetPriorities")]

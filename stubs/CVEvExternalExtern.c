@@ -10,6 +10,7 @@
 #include "standin.h"
 
 #include <pthread.h>
+#include <stdarg.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -703,4 +704,315 @@ int32_t CVCsl_ValidateLicense(void *obj, int32_t clientId, int32_t appType, int3
 {
     *msgId = GUI_MSG_ENC_LICENSE_EXPIRED_LICENSE;
     return 0;
+}
+
+/* ---------------------------------------------------------------- job client */
+
+
+/* No job controller runs here: the controller's queries give their neutral answer (no quit, no
+ * control operation). An empty server name or a job id of 0 or less fails to initialize. */
+#define CVS_PT_QSDK 128
+#define CVS_PT_QCMD 256
+
+typedef struct
+{
+    int initialized;
+    char *server, *token;
+    long long jobId;
+    int platform, status, statusFor, restartPhase, pendingCause, pendingMessageId;
+    long long filesToXfer, filesXferred;
+    char *params;
+} backup_client;
+
+typedef struct
+{
+    int initialized;
+    char *server, *token, *cn;
+    long long jobId;
+    int controlFlag, platform, verboseLevel;
+    long long workDone;
+} control_client;
+
+void CVJobClientManaged_createCVJobClientManaged(void **pCVBkpJobClient, void **pCVJobCtrlClient)
+{
+    backup_client *b = calloc(1, sizeof *b);
+    b->params = standin_strdup("");
+    *pCVBkpJobClient = b;
+    *pCVJobCtrlClient = calloc(1, sizeof(control_client));
+}
+
+void CVJobClientManaged_deleteCVJobClientManaged(void *pCVBkpJobClient, void *pCVJobCtrlClient)
+{
+    backup_client *b = pCVBkpJobClient;
+    control_client *c = pCVJobCtrlClient;
+    free(b->server);
+    free(b->token);
+    free(b->params);
+    free(b);
+    free(c->server);
+    free(c->token);
+    free(c->cn);
+    free(c);
+}
+
+int32_t CVJobClientManaged_initialize(void *pCVBkpJobClient, const char *inServer, int64_t inJobID, int32_t ePlatformType, const char *token)
+{
+    backup_client *b = pCVBkpJobClient;
+    if (standin_empty(inServer) || inJobID <= 0)
+        return 0;
+    standin_replace(&b->server, inServer);
+    standin_replace(&b->token, token);
+    b->jobId = inJobID;
+    b->platform = ePlatformType;
+    b->initialized = 1;
+    return 1;
+}
+
+int32_t CVJobClientManaged_complete(void *pCVBkpJobClient, int32_t inStatus, int32_t flags, int32_t restartPhase, int32_t pendingCause)
+{
+    backup_client *b = pCVBkpJobClient;
+    if (!b->initialized)
+        return 0;
+    b->status = inStatus;
+    b->statusFor = flags;
+    b->restartPhase = restartPhase;
+    b->pendingCause = pendingCause;
+    return 1;
+}
+
+int32_t CVJobClientManaged_Init2(void *pCVJobCtrlClient, int64_t cvJobId, const char *serverNameManaged, int32_t cf,
+                                 int32_t ePlatformType, const char *tokenManaged, const char *inCNManaged)
+{
+    control_client *c = pCVJobCtrlClient;
+    if (standin_empty(serverNameManaged) || cvJobId <= 0)
+        return 0;
+    standin_replace(&c->server, serverNameManaged);
+    standin_replace(&c->token, tokenManaged);
+    standin_replace(&c->cn, inCNManaged);
+    c->jobId = cvJobId;
+    c->controlFlag = cf;
+    c->platform = ePlatformType;
+    c->initialized = 1;
+    return 1;
+}
+
+int32_t CVJobClientManaged_setPendingCause(void *pCVBkpJobClient, int32_t messageId)
+{
+    backup_client *b = pCVBkpJobClient;
+    b->pendingMessageId = messageId;
+    return b->initialized;
+}
+
+int32_t CVJobClientManaged_getVerboseLevel(void *pCVJobCtrlClient) { return ((control_client *)pCVJobCtrlClient)->verboseLevel; }
+void CVJobClientManaged_setVerboseLevel(void *pCVJobCtrlClient, int32_t level) { ((control_client *)pCVJobCtrlClient)->verboseLevel = level; }
+int32_t CVJobClientManaged_checkQuitFlag(void *pCVJobCtrlClient) { return 0; }
+int32_t CVJobClientManaged_ignoreQuitFlag(void *pCVJobCtrlClient) { return 0; }
+int32_t CVJobClientManaged_getJMControlOperation(void *pCVJobCtrlClient) { return 0; }
+
+/* A command-line or SDK client (platform CVS_PT_QCMD or CVS_PT_QSDK) runs single-threaded. */
+int32_t CVJobClientManaged_isSingleThreaded(void *pCVJobCtrlClient)
+{
+    control_client *c = pCVJobCtrlClient;
+    return c->initialized && (c->platform & (CVS_PT_QSDK | CVS_PT_QCMD)) != 0;
+}
+
+/* The registration type is the control flag that Init2 was given, 0 before it. */
+int32_t CVJobClientManaged_getRegistrationType(void *pCVJobCtrlClient)
+{
+    control_client *c = pCVJobCtrlClient;
+    return c->initialized ? c->controlFlag : 0;
+}
+
+void CVJobClientManaged_finishedWork(void *pCVJobCtrlClient, int32_t amount) { ((control_client *)pCVJobCtrlClient)->workDone += amount; }
+
+int32_t CVJobClientManaged_finishedWorkWithoutExit(void *pCVJobCtrlClient, int32_t amount)
+{
+    CVJobClientManaged_finishedWork(pCVJobCtrlClient, amount);
+    return 1;
+}
+
+void CVJobClientManaged_setFilesToXfer(void *pCVBkpJobClient, int64_t totalFiles) { ((backup_client *)pCVBkpJobClient)->filesToXfer = totalFiles; }
+void CVJobClientManaged_addFilesXferred(void *pCVBkpJobClient, int64_t numFiles) { ((backup_client *)pCVBkpJobClient)->filesXferred += numFiles; }
+
+/* Sends the job's progress; a backup client that was never initialized has no job to report on. */
+int32_t CVJobClientManaged_updateInfo(void *pCVBkpJobClient, int32_t isCriticalUpdate, int32_t *isFatalError)
+{
+    backup_client *b = pCVBkpJobClient;
+    *isFatalError = !b->initialized;
+    if (!b->initialized)
+        return 0;
+    standin_outbox("CVJobClientManaged_updateInfo jobId=%lld server=%s files=%lld/%lld critical=%d params=%s", b->jobId,
+                   b->server, b->filesXferred, b->filesToXfer, isCriticalUpdate != 0, b->params);
+    return 1;
+}
+
+static void put_param(void *pCVBkpJobClient, const char *fmt, ...)
+{
+    backup_client *b = pCVBkpJobClient;
+    char value[256];
+    va_list args;
+    va_start(args, fmt);
+    vsnprintf(value, sizeof value, fmt, args);
+    va_end(args);
+    standin_append(&b->params, "%s%s", b->params[0] ? "," : "", value);
+}
+
+void CVJobClientManaged_putParamForChar(void *b, char c) { put_param(b, "%c", c); }
+void CVJobClientManaged_putParamForShort(void *b, int16_t s) { put_param(b, "%d", s); }
+void CVJobClientManaged_putParamForInt(void *b, int32_t i) { put_param(b, "%d", i); }
+void CVJobClientManaged_putParamForUInt(void *b, uint32_t ui) { put_param(b, "%u", ui); }
+void CVJobClientManaged_putParamForLong(void *b, int64_t l) { put_param(b, "%lld", (long long)l); }
+void CVJobClientManaged_putParamForULong(void *b, uint64_t ul) { put_param(b, "%llu", (unsigned long long)ul); }
+void CVJobClientManaged_putParamForLongLong(void *b, int64_t ll) { put_param(b, "%lld", (long long)ll); }
+void CVJobClientManaged_putParamForULongLong(void *b, uint64_t ull) { put_param(b, "%llu", (unsigned long long)ull); }
+void CVJobClientManaged_putParamForCharPtr(void *b, const char *s) { put_param(b, "%s", s != NULL ? s : ""); }
+void CVJobClientManaged_putParamForToken(void *b, const char *tokenManaged) { put_param(b, "token(%zu)", tokenManaged != NULL ? strlen(tokenManaged) : 0); }
+
+/* ---------------------------------------------------------------- activity control */
+
+/* The activity types that CV_ACTIVITY_TYPE names (1 to 21) are enabled; any other value is not.
+ * Backup activity of an entity is enabled when its subclient and client are known. */
+void *createJMActivityCtrlObj(void) { return calloc(1, 1); }
+void deleteJMActivityCtrlObj(void *obj) { free(obj); }
+
+int32_t JMActivityCtrlIsServerEnabled(void *obj, int32_t activity, int32_t *bStatus)
+{
+    *bStatus = activity >= 1 && activity <= 21;
+    return *bStatus;
+}
+
+int32_t JMActivityCtrlIsBkpActivityEnabledForEntity(void *obj, int32_t subclientId, const char *subclientName, int32_t clientId,
+                                                    const char *clientName, int32_t apptype, const char *errorMsgFinal)
+{
+    return subclientId > 0 && clientId > 0;
+}
+
+/* ---------------------------------------------------------------- job-manager queries */
+
+void *createCVManageDBForJM(void) { return calloc(1, 1); }
+void deleteCVManageDBForJM(void *obj) { free(obj); }
+
+/* A known agentless policy (id above 0) has jobs running. */
+int32_t CVManageDBForJMAreJobsRunningForAgentLessPolicy(void *obj, uint32_t agentLessPolicyId, int32_t ignoreStoppedJobs)
+{
+    return agentLessPolicyId > 0;
+}
+
+/* The combined priority of a known client and app type: client id % 100, then app type % 100,
+ * then operation type % 100, as three two-digit places. */
+int32_t CVManageDBForJMGetPriorities(void *obj, uint32_t commcellId, uint32_t clientId, uint32_t appType, int32_t optType,
+                                     int32_t *getCombinedPriorityReturn)
+{
+    if (commcellId == 0 || clientId == 0 || appType == 0)
+        return 0;
+    *getCombinedPriorityReturn = (int32_t)((clientId % 100) * 10000 + (appType % 100) * 100 + (uint32_t)abs(optType) % 100);
+    return 1;
+}
+
+/* The operation type of a known job is subtask type * 1000 + subtask operation type; -1 otherwise. */
+int32_t CVManageDBForJMGetJmOperationType(void *obj, int32_t tmSubTaskType, int32_t tmSubTaskOperationType, int64_t jobID)
+{
+    return jobID > 0 ? tmSubTaskType * 1000 + tmSubTaskOperationType : -1;
+}
+
+/* The three levels come from registry/JobManager. */
+int32_t CVManageDBForJMGetJobActivityLevelSettings(void *obj, int32_t *currentActivityLevel, int32_t *highWaterMark, int32_t *lowWaterMark)
+{
+    char current[32], high[32], low[32];
+    if (!standin_registry("JobManager", "currentActivityLevel", current, sizeof current) ||
+        !standin_registry("JobManager", "highWaterMark", high, sizeof high) ||
+        !standin_registry("JobManager", "lowWaterMark", low, sizeof low))
+        return 0;
+    *currentActivityLevel = atoi(current);
+    *highWaterMark = atoi(high);
+    *lowWaterMark = atoi(low);
+    return 1;
+}
+
+/* ---------------------------------------------------------------- dropped-job statistics */
+
+/* Stats are sent unless the initiator is CVINITIATEDFROM_ERROR (0) or the task id is 0. */
+typedef struct
+{
+    const char *kind;
+    int initFrom, scheduledTime, opType, backupLevel;
+    unsigned long long subTaskId;
+    long long jobId;
+    unsigned int appId;
+} dropped_stats;
+
+static void *create_stats(const char *kind)
+{
+    dropped_stats *s = calloc(1, sizeof *s);
+    s->kind = kind;
+    return s;
+}
+
+void *createCVDroppedBkpStatsObj(void) { return create_stats("backup"); }
+void *createCVDroppedRstStatsObj(void) { return create_stats("restore"); }
+void *createCVDroppedAdminStatsObj(void) { return create_stats("admin"); }
+void deleteCVDroppedBkpStats(void *obj) { free(obj); }
+void deleteCVDroppedRstStats(void *obj) { free(obj); }
+void deleteCVDroppedAdminStats(void *obj) { free(obj); }
+
+void CVDroppedJobStatsSetInitFrom(void *obj, int32_t initiatedFrom) { ((dropped_stats *)obj)->initFrom = initiatedFrom; }
+void CVDroppedJobStatsSetSubTaskID(void *obj, uint64_t taskId) { ((dropped_stats *)obj)->subTaskId = taskId; }
+void CVDroppedJobStatsSetJobID(void *obj, int64_t jobId) { ((dropped_stats *)obj)->jobId = jobId; }
+void CVDroppedJobStatsSetScheduledTime(void *obj, int32_t time) { ((dropped_stats *)obj)->scheduledTime = time; }
+void CVDroppedJobStatsSetOpType(void *obj, int32_t opType) { ((dropped_stats *)obj)->opType = opType; }
+void CVDroppedBkpStatsSetBkpLevel(void *obj, int32_t bkpLevel) { ((dropped_stats *)obj)->backupLevel = bkpLevel; }
+void CVDroppedBkpStatsSetAppId(void *obj, uint32_t appId) { ((dropped_stats *)obj)->appId = appId; }
+
+static int32_t send_stats(const char *entryPoint, dropped_stats *s, int32_t error, const char *failureReason)
+{
+    if (s->initFrom == 0 || s->subTaskId == 0)
+        return 0;
+    standin_outbox("%s kind=%s initFrom=%d taskId=%llu jobId=%lld scheduledTime=%d opType=%d backupLevel=%d appId=%u error=%d reason=%s",
+                   entryPoint, s->kind, s->initFrom, s->subTaskId, s->jobId, s->scheduledTime, s->opType, s->backupLevel,
+                   s->appId, error, failureReason != NULL ? failureReason : "");
+    return 1;
+}
+
+int32_t CVDroppedBkpStatsCreateStats(void *obj, int32_t error, const char *failureReason) { return send_stats("CVDroppedBkpStatsCreateStats", obj, error, failureReason); }
+int32_t CVDroppedRstStatsCreateStats(void *obj, int32_t error, const char *failureReason) { return send_stats("CVDroppedRstStatsCreateStats", obj, error, failureReason); }
+int32_t CVDroppedAdminStatsCreateStats(void *obj, int32_t error, const char *failureReason) { return send_stats("CVDroppedAdminStatsCreateStats", obj, error, failureReason); }
+
+/* ---------------------------------------------------------------- job-id responses, work queue, workflow */
+
+void EvJobIdReturnManaged_SendResponse(int64_t seqNum, int64_t jobId, int32_t taskType, uint64_t taskId, const char *errorStr,
+                                       const char *subscriptionInfo)
+{
+    standin_outbox("EvJobIdReturnManaged_SendResponse seqNum=%lld jobId=%lld taskType=%d taskId=%llu error=%s subscription=%s",
+                   (long long)seqNum, (long long)jobId, taskType, (unsigned long long)taskId, errorStr != NULL ? errorStr : "",
+                   subscriptionInfo != NULL ? subscriptionInfo : "");
+}
+
+/* A request goes out for a known client (or client group, for submit) with non-empty XML. */
+int32_t WorkQueueRequestManaged_SubmitWorkQueueRequestManaged(int32_t nWorkToken, int32_t nClientId, int32_t nClientGroupId, const char *argumentsXML)
+{
+    if ((nClientId <= 0 && nClientGroupId <= 0) || standin_empty(argumentsXML))
+        return 0;
+    standin_outbox("WorkQueueRequestManaged_SubmitWorkQueueRequestManaged token=%d clientId=%d clientGroupId=%d xml=%s",
+                   nWorkToken, nClientId, nClientGroupId, argumentsXML);
+    return 1;
+}
+
+int32_t WorkQueueRequestManaged_SendWorkQueueMessageManaged(const char *workQueueReqXML, int32_t clientId, int32_t workToken)
+{
+    if (clientId <= 0 || standin_empty(workQueueReqXML))
+        return 0;
+    standin_outbox("WorkQueueRequestManaged_SendWorkQueueMessageManaged token=%d clientId=%d xml=%s", workToken, clientId, workQueueReqXML);
+    return 1;
+}
+
+/* The reply names the client and carries the request; an unknown client gets an error reply. */
+int64_t WorkflowControlerManaged_SendWorkflowRequest(int32_t clientId, const char *inputXml, char *outputXml, int32_t size, uint32_t *actualOutputSize)
+{
+    int64_t code = clientId > 0 ? 0 : 1;
+    if (code == 0)
+        snprintf(outputXml, size, "<WorkflowResponse clientId=\"%d\">%s</WorkflowResponse>", clientId, inputXml != NULL ? inputXml : "");
+    else
+        snprintf(outputXml, size, "<WorkflowResponse errorCode=\"1\" errorMessage=\"unknown client %d\"/>", clientId);
+    *actualOutputSize = (uint32_t)strlen(outputXml);
+    return code;
 }

@@ -31,12 +31,6 @@ typedef struct
     char *arguments;
 } alert;
 
-static void replace(char **field, const char *value)
-{
-    free(*field);
-    *field = standin_strdup(value);
-}
-
 static void push_argument(alert *a, const char *text)
 {
     standin_append(&a->arguments, "%s%s", standin_empty(a->arguments) ? "" : ",", text);
@@ -68,9 +62,9 @@ void deleteEvAlertManagedObject(void *obj)
 void EvAlertEx_setAlertType(void *obj, int64_t type) { ((alert *)obj)->alertType = type; }
 void EvAlertEx_setCondition(void *obj, int64_t condition) { ((alert *)obj)->condition = condition; }
 void EvAlertEx_setCommCellId(void *obj, int64_t commCellId) { ((alert *)obj)->commCellId = commCellId; }
-void EvAlertEx_setSRMreportURL(void *obj, const char *urlName) { replace(&((alert *)obj)->srmReportUrl, urlName); }
+void EvAlertEx_setSRMreportURL(void *obj, const char *urlName) { standin_replace(&((alert *)obj)->srmReportUrl, urlName); }
 void EvAlertEx_setJobId(void *obj, uint64_t jobId) { ((alert *)obj)->jobId = jobId; }
-void EvAlertEx_setComment(void *obj, const char *comment) { replace(&((alert *)obj)->comment, comment); }
+void EvAlertEx_setComment(void *obj, const char *comment) { standin_replace(&((alert *)obj)->comment, comment); }
 
 void EvAlertEx_setComments(void *obj, uint32_t inMsgId, int32_t hasArguments)
 {
@@ -107,7 +101,7 @@ static void set_entity(void *obj, int entity, int64_t id, const char *name)
 {
     alert *a = obj;
     a->entityIds[entity] = id;
-    replace(&a->entityNames[entity], name);
+    standin_replace(&a->entityNames[entity], name);
 }
 
 void EvAlertEx_setClientGroupId(void *obj, int64_t id, const char *str) { set_entity(obj, CLIENT_GROUP, id, str); }
@@ -123,16 +117,16 @@ void EvAlertEx_setVtPolicyId(void *obj, int64_t id, const char *str) { set_entit
 
 void EvAlertEx_setBackupLevel(void *obj, int64_t level) { ((alert *)obj)->backupLevel = level; }
 void EvAlertEx_setScheduledTime(void *obj, int64_t inTime) { ((alert *)obj)->scheduledTime = inTime; }
-void EvAlertEx_setFailureReason(void *obj, const char *str) { replace(&((alert *)obj)->failureReason, str); }
-void EvAlertEx_setDescription(void *obj, const char *str) { replace(&((alert *)obj)->description, str); }
-void EvAlertEx_setSRMreportHistId(void *obj, const char *str) { replace(&((alert *)obj)->srmReportHistId, str); }
+void EvAlertEx_setFailureReason(void *obj, const char *str) { standin_replace(&((alert *)obj)->failureReason, str); }
+void EvAlertEx_setDescription(void *obj, const char *str) { standin_replace(&((alert *)obj)->description, str); }
+void EvAlertEx_setSRMreportHistId(void *obj, const char *str) { standin_replace(&((alert *)obj)->srmReportHistId, str); }
 void EvAlertEx_setWhoId(void *obj, int64_t userId) { ((alert *)obj)->whoId = userId; }
 void EvAlertEx_setTaskId(void *obj, int64_t taskId) { ((alert *)obj)->taskId = taskId; }
 void EvAlertEx_setSchedPolicyId(void *obj, int64_t taskId) { ((alert *)obj)->schedPolicyId = taskId; }
-void EvAlertEx_setWorkFlowName(void *obj, const char *str) { replace(&((alert *)obj)->workflowName, str); }
+void EvAlertEx_setWorkFlowName(void *obj, const char *str) { standin_replace(&((alert *)obj)->workflowName, str); }
 void EvAlertEx_setAlertTypeId(void *obj, int64_t alertType) { ((alert *)obj)->alertTypeId = alertType; }
 void EvAlertEx_setAlertCriteria(void *obj, int64_t criteriaId) { ((alert *)obj)->alertCriteria = criteriaId; }
-void EvAlertEx_setScheduleName(void *obj, const char *subTaskName) { replace(&((alert *)obj)->scheduleName, subTaskName); }
+void EvAlertEx_setScheduleName(void *obj, const char *subTaskName) { standin_replace(&((alert *)obj)->scheduleName, subTaskName); }
 
 int32_t EvAlertEx_getAlertTypeId(void *obj) { return (int32_t)((alert *)obj)->alertTypeId; }
 int32_t EvAlertEx_getAlertCriteria(void *obj) { return (int32_t)((alert *)obj)->alertCriteria; }

@@ -89,6 +89,12 @@ char *standin_strdup(const char *s)
     return strdup(s != NULL ? s : "");
 }
 
+void standin_replace(char **field, const char *value)
+{
+    free(*field);
+    *field = standin_strdup(value);
+}
+
 int standin_empty(const char *s)
 {
     return s == NULL || s[0] == '\0';

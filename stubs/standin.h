@@ -22,6 +22,9 @@ void standin_copy(char *dst, size_t size, const char *src);
 /* malloc'd copy of s, or of "" when s is NULL. */
 char *standin_strdup(const char *s);
 
+/* Frees *field and puts a malloc'd copy of value there. */
+void standin_replace(char **field, const char *value);
+
 /* Appends printf-style text to the malloc'd string *buf (NULL starts a new one). */
 void standin_append(char **buf, const char *fmt, ...);
 
