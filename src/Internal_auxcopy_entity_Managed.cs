@@ -14,10 +14,9 @@ namespace EvExternalCppSharp
         extern public static IntPtr AuxCopyEntityManaged_CreateNewAuxCopyEntityObject();
 
         /// <summary>
-        /// This overload shares its entry point name with the parameterless one. Only the managed
-        /// argument list differs.
+        /// This overload is bound to its own entry point, which takes the three ids.
         /// </summary>
-        [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObject")]
+        [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObjectWithIds")]
         extern public static IntPtr AuxCopyEntityManaged_CreateNewAuxCopyEntityObject(int policyId, int copyId, int eventId);
 
         [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObjectList")]
@@ -52,7 +51,7 @@ namespace EvExternalCppSharp
         [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObject")]
         extern public static IntPtr AuxCopyEntityManaged_CreateNewAuxCopyEntityObject();
 
-        [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObject")]
+        [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObjectWithIds")]
         extern public static IntPtr AuxCopyEntityManaged_CreateNewAuxCopyEntityObject(int policyId, int copyId, int eventId);
 
         [DllImport(libPath, EntryPoint = "AuxCopyEntityManaged_CreateNewAuxCopyEntityObjectList")]

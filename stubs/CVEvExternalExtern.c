@@ -1016,3 +1016,164 @@ int64_t WorkflowControlerManaged_SendWorkflowRequest(int32_t clientId, const cha
     *actualOutputSize = (uint32_t)strlen(outputXml);
     return code;
 }
+
+/* ---------------------------------------------------------------- restore helpers */
+
+/* The passphrase goes to the archive manager for a known task; only its length is written. */
+int32_t RestoreObjectApiManaged_sendPassPhraseToArMgrCS(const char *passPhrase, int32_t taskId)
+{
+    if (standin_empty(passPhrase) || taskId <= 0)
+        return 0;
+    standin_outbox("RestoreObjectApiManaged_sendPassPhraseToArMgrCS taskId=%d passphraseLength=%zu", taskId, strlen(passPhrase));
+    return 1;
+}
+
+/* The relative-time ids must be in order (first not after second) and the entity's ids known. */
+int32_t RestoreObjectApiManaged_LookupJobIdsForIndexFreeRst(int32_t id1, int32_t id2, int32_t jobStatus, int32_t backupLevel,
+                                                            int32_t commcellId, int32_t srcClientId, int32_t apptypeId,
+                                                            int32_t instanceId, int32_t backupsetId)
+{
+    return id1 <= id2 && commcellId > 0 && srcClientId > 0 && apptypeId > 0 && instanceId > 0 && backupsetId > 0;
+}
+
+/* ---------------------------------------------------------------- database-agent restore options */
+
+/* Each option is recorded for its instance and job when the item is non-empty and the ids are
+ * known (the Oracle options name no backup set); a preview lists the items recorded for a job. */
+typedef struct
+{
+    const char *kind;
+    char *item;
+    int instanceId;
+    long long jobId;
+    unsigned long long restoreTime;
+} restore_item;
+
+static restore_item *restore_items;
+static int restore_item_count;
+static pthread_mutex_t restore_items_lock = PTHREAD_MUTEX_INITIALIZER;
+
+static int32_t record_item(const char *kind, const char *item, int32_t instanceId, int knownBackupset, int64_t jobId, uint64_t restoreTime)
+{
+    if (standin_empty(item) || instanceId <= 0 || !knownBackupset || jobId <= 0)
+        return 0;
+    pthread_mutex_lock(&restore_items_lock);
+    restore_items = realloc(restore_items, (restore_item_count + 1) * sizeof *restore_items);
+    restore_items[restore_item_count++] = (restore_item){kind, standin_strdup(item), instanceId, jobId, restoreTime};
+    pthread_mutex_unlock(&restore_items_lock);
+    return 1;
+}
+
+int32_t OracleObjectApiManaged_setOracleSourcePath(const char *s, int32_t instanceId, int64_t jobId, uint64_t restoreTime) { return record_item("sourcePath", s, instanceId, 1, jobId, restoreTime); }
+int32_t OracleObjectApiManaged_setDB2SourcePath(const char *s, int32_t instanceId, int32_t backupSetId, int64_t jobId, uint64_t restoreTime) { return record_item("db2SourcePath", s, instanceId, backupSetId > 0, jobId, restoreTime); }
+int32_t OracleObjectApiManaged_setOracleDiffDestinationItem(const char *s, int32_t instanceId, int64_t jobId, uint64_t restoreTime) { return record_item("diffDestination", s, instanceId, 1, jobId, restoreTime); }
+int32_t OracleObjectApiManaged_renameTableSpaceItem(const char *s, int32_t instanceId, int64_t jobId, uint64_t restoreTime) { return record_item("renameTableSpace", s, instanceId, 1, jobId, restoreTime); }
+int32_t OracleObjectApiManaged_renameDB2TableSpaceItem(const char *s, int32_t instanceId, int32_t backupsetId, int64_t jobId, uint64_t restoreTime) { return record_item("renameDB2TableSpace", s, instanceId, backupsetId > 0, jobId, restoreTime); }
+
+static int32_t preview(long long jobId, char *text, int32_t size)
+{
+    char *out = NULL;
+    int found = 0;
+    pthread_mutex_lock(&restore_items_lock);
+    for (int i = 0; jobId > 0 && i < restore_item_count; i++)
+    {
+        restore_item *r = &restore_items[i];
+        if (r->jobId != jobId)
+            continue;
+        standin_append(&out, "%s%s instance %d: %s", found ? "; " : "", r->kind, r->instanceId, r->item);
+        found++;
+    }
+    pthread_mutex_unlock(&restore_items_lock);
+    if (found)
+        snprintf(text, size, "preview of job %lld: %s", jobId, out);
+    else if (jobId <= 0)
+        snprintf(text, size, "unknown job %lld", jobId);
+    else
+        snprintf(text, size, "no restore items set for job %lld", jobId);
+    free(out);
+    return found > 0;
+}
+
+int32_t OracleObjectApiManaged_doPreview(uint64_t jobId, const char *s, int32_t doRestore, int32_t backupLevel, int32_t commCellId,
+                                         int32_t subClientId, char *errorStr, int32_t size)
+{
+    return preview(jobId > INT64_MAX ? -1 : (long long)jobId, errorStr, size);
+}
+
+int32_t OracleObjectApiManaged_doClientPreview(int64_t jobId, const char *s, int32_t doRestore, int32_t backupLevel, int32_t commCellId,
+                                               int32_t appTypeId, int32_t sourceClientId, int32_t destinationClientId, int32_t subClientId,
+                                               char *errorStr, int32_t size)
+{
+    return preview(jobId, errorStr, size);
+}
+
+/* ---------------------------------------------------------------- NAS options */
+
+/* For a known destination client (id above 0) the NAS task options go into the high 32 bits of
+ * the option; for any other client the option is returned unchanged. */
+int64_t NasObjectApiManaged_convertNasOption(int32_t commCellId, int32_t destinationClientId, int64_t option, int32_t nasTaskOptions)
+{
+    if (destinationClientId <= 0)
+        return option;
+    return option | (int64_t)((uint64_t)(uint32_t)nasTaskOptions << 32);
+}
+
+/* ---------------------------------------------------------------- aux copy entities */
+
+typedef struct
+{
+    int policyId, copyId, eventId;
+} auxcopy_entity;
+
+typedef struct
+{
+    int count;
+    auxcopy_entity **entities;
+} auxcopy_list;
+
+void *AuxCopyEntityManaged_CreateNewAuxCopyEntityObject(void) { return calloc(1, sizeof(auxcopy_entity)); }
+
+void *AuxCopyEntityManaged_CreateNewAuxCopyEntityObjectWithIds(int32_t policyId, int32_t copyId, int32_t eventId)
+{
+    auxcopy_entity *e = calloc(1, sizeof *e);
+    *e = (auxcopy_entity){policyId, copyId, eventId};
+    return e;
+}
+
+void *AuxCopyEntityManaged_CreateNewAuxCopyEntityObjectList(void) { return calloc(1, sizeof(auxcopy_list)); }
+int32_t AuxCopyEntityManaged_GetPolicyId(void *obj) { return ((auxcopy_entity *)obj)->policyId; }
+int32_t AuxCopyEntityManaged_GetCopyId(void *obj) { return ((auxcopy_entity *)obj)->copyId; }
+int32_t AuxCopyEntityManaged_GetEventId(void *obj) { return ((auxcopy_entity *)obj)->eventId; }
+
+void *AuxCopyEntityManaged_GetEntityAt(void *obj, int32_t pos)
+{
+    auxcopy_list *list = obj;
+    return list != NULL && pos >= 0 && pos < list->count ? list->entities[pos] : NULL;
+}
+
+/* ---------------------------------------------------------------- drive quota */
+
+/* A subclient's limit in bytes comes from registry/EdgeDriveQuota, keyed by subclient id. */
+typedef struct
+{
+    int subclientId;
+} drive_quota;
+
+void *createEvEdgeDriveQuotaObj(int32_t subclientId)
+{
+    drive_quota *q = calloc(1, sizeof *q);
+    q->subclientId = subclientId;
+    return q;
+}
+
+void deleteEvEdgeDriveQuotaObj(void *obj) { free(obj); }
+
+int32_t evEdgeDriveQuotaGetQuotaLimit(void *obj, int64_t *quotaLimitInBytes)
+{
+    char key[16], value[32];
+    snprintf(key, sizeof key, "%d", ((drive_quota *)obj)->subclientId);
+    if (!standin_registry("EdgeDriveQuota", key, value, sizeof value))
+        return 0;
+    *quotaLimitInBytes = strtoll(value, NULL, 10);
+    return 1;
+}
