@@ -15,6 +15,8 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
+#include <time.h>
 
 /* ---------------------------------------------------------------- message containers */
 
@@ -1176,4 +1178,245 @@ int32_t evEdgeDriveQuotaGetQuotaLimit(void *obj, int64_t *quotaLimitInBytes)
         return 0;
     *quotaLimitInBytes = strtoll(value, NULL, 10);
     return 1;
+}
+
+/* ---------------------------------------------------------------- RADIUS and SAML sign-in */
+
+/* A user's id and GUID are derived from the name: "admin" is user 1, any other name gets an id
+ * above 1000 from an FNV-1a hash of it. */
+static uint32_t name_hash(const char *name, uint32_t seed)
+{
+    uint32_t hash = 2166136261u ^ seed;
+    for (; name != NULL && *name; name++)
+        hash = (hash ^ (unsigned char)*name) * 16777619u;
+    return hash;
+}
+
+static int32_t name_user_id(const char *name)
+{
+    return strcmp(name, "admin") == 0 ? ADMIN_USER_ID : 1001 + (int32_t)(name_hash(name, 0) % 1000000);
+}
+
+static void name_guid(const char *name, char *guid, uint32_t size)
+{
+    uint32_t a = name_hash(name, 1), b = name_hash(name, 2), c = name_hash(name, 3), d = name_hash(name, 4);
+    snprintf(guid, size, "%08x-%04x-%04x-%04x-%04x%08x", a, b >> 16, b & 0xFFFF, c >> 16, c & 0xFFFF, d);
+}
+
+#define RADIUS_ACCESS_ACCEPT 2
+#define RADIUS_ACCESS_REJECT 3
+
+/* A non-empty user name with a non-empty password is accepted. */
+int32_t radiusLogin(const char *username, const char *password, int32_t *userId, char *userGuid, uint32_t userGuidMaxBufferSize,
+                    char *replyMessage, uint32_t replyMessageMaxBufferSize, int32_t *radiusCode)
+{
+    if (standin_empty(username) || standin_empty(password))
+    {
+        *radiusCode = RADIUS_ACCESS_REJECT;
+        snprintf(replyMessage, replyMessageMaxBufferSize, "Access-Reject: %s", standin_empty(username) ? "empty user name" : "empty password");
+        return 1;
+    }
+    *radiusCode = RADIUS_ACCESS_ACCEPT;
+    *userId = name_user_id(username);
+    name_guid(username, userGuid, userGuidMaxBufferSize);
+    snprintf(replyMessage, replyMessageMaxBufferSize, "Access-Accept: welcome %s", username);
+    return 0;
+}
+
+/* A token carries user name, session id and expiry time. Only tokens issued by this process are
+ * accepted, until they expire; the default lifetime is an hour, a validity period is in seconds. */
+#define SAML_DEFAULT_LIFETIME 3600
+
+static char **saml_tokens;
+static int saml_token_count;
+static pthread_mutex_t saml_lock = PTHREAD_MUTEX_INITIALIZER;
+
+int32_t SAMLTokenManagedCppSharp_createSamlTokenWithValidityTime(char *samlToken, uint32_t samlTokenMaxBufferSize, const char *userName,
+                                                                 const char *QsdksessionId, int32_t authenticationMethod, char *errorString,
+                                                                 uint32_t errorStringMaxBufferSize, int32_t isCvAccountsReq, int32_t validityPeriod)
+{
+    if (standin_empty(userName))
+    {
+        snprintf(errorString, errorStringMaxBufferSize, "empty user name");
+        return 1;
+    }
+    pthread_mutex_lock(&saml_lock);
+    char *token = NULL;
+    standin_append(&token, "samlToken;user=%s;session=%s;expiry=%lld;serial=%d", userName, QsdksessionId != NULL ? QsdksessionId : "",
+                   (long long)time(NULL) + validityPeriod, saml_token_count + 1);
+    saml_tokens = realloc(saml_tokens, (saml_token_count + 1) * sizeof *saml_tokens);
+    saml_tokens[saml_token_count++] = token;
+    pthread_mutex_unlock(&saml_lock);
+    snprintf(samlToken, samlTokenMaxBufferSize, "%s", token);
+    return 0;
+}
+
+int32_t SAMLTokenManagedCppSharp_createSamlToken(char *samlToken, uint32_t samlTokenMaxBufferSize, const char *userName, const char *QsdksessionId,
+                                                 int32_t authenticationMethod, char *errorString, uint32_t errorStringMaxBufferSize, int32_t isCvAccountsReq)
+{
+    return SAMLTokenManagedCppSharp_createSamlTokenWithValidityTime(samlToken, samlTokenMaxBufferSize, userName, QsdksessionId, authenticationMethod,
+                                                                    errorString, errorStringMaxBufferSize, isCvAccountsReq, SAML_DEFAULT_LIFETIME);
+}
+
+/* The text of field name in a token, up to the next ';'. */
+static void token_field(const char *token, const char *name, char *out, size_t size)
+{
+    char pattern[32];
+    snprintf(pattern, sizeof pattern, ";%s=", name);
+    const char *start = strstr(token, pattern);
+    start = start != NULL ? start + strlen(pattern) : "";
+    snprintf(out, size, "%.*s", (int)strcspn(start, ";"), start);
+}
+
+int32_t SAMLTokenManagedCppSharp_validateSamlToken(const char *samlToken, int32_t *userId, char *ownerName, uint32_t ownerNameMaxBufferSize,
+                                                   char *errorString, uint32_t errorStringMaxBufferSize, int32_t *expiryTime, char *sessionId,
+                                                   uint32_t sessionIdMaxBufferSize, int32_t isCvAccountsReq)
+{
+    int issued = 0;
+    pthread_mutex_lock(&saml_lock);
+    for (int i = 0; samlToken != NULL && i < saml_token_count && !issued; i++)
+        issued = strcmp(saml_tokens[i], samlToken) == 0;
+    pthread_mutex_unlock(&saml_lock);
+    if (!issued)
+    {
+        snprintf(errorString, errorStringMaxBufferSize, "unknown token");
+        return 1;
+    }
+    char user[1024], session[1024], expiry[32];
+    token_field(samlToken, "user", user, sizeof user);
+    token_field(samlToken, "session", session, sizeof session);
+    token_field(samlToken, "expiry", expiry, sizeof expiry);
+    if (strtoll(expiry, NULL, 10) <= (long long)time(NULL))
+    {
+        snprintf(errorString, errorStringMaxBufferSize, "token expired");
+        return 2;
+    }
+    *userId = name_user_id(user);
+    *expiryTime = (int32_t)strtoll(expiry, NULL, 10);
+    snprintf(ownerName, ownerNameMaxBufferSize, "%s", user);
+    snprintf(sessionId, sessionIdMaxBufferSize, "%s", session);
+    return 0;
+}
+
+/* ---------------------------------------------------------------- certificate exchange */
+
+/* The caller's metadata goes in; the reply names the caller and echoes what it received. A
+ * caller id of 0 or less or empty metadata is refused and the text left as it was. */
+void *getLibConfig_MCCobject(void) { return calloc(1, 1); }
+void deleteLibConfig_MCCobject(void *pwdPtr) { free(pwdPtr); }
+
+int32_t exchangeCertificate(void *libconfigPtr, int32_t callerId, char *commcellMetadata, uint32_t commcellMetadataMaxBufferSize)
+{
+    if (callerId <= 0 || standin_empty(commcellMetadata))
+        return 1;
+    char *received = standin_xml_escape(commcellMetadata);
+    snprintf(commcellMetadata, commcellMetadataMaxBufferSize, "<CommcellMetadata callerId=\"%d\"><Received>%s</Received></CommcellMetadata>",
+             callerId, received);
+    free(received);
+    return 0;
+}
+
+/* ---------------------------------------------------------------- CLI script generation */
+
+/* GenerateScript writes the request to <batchFileName>.xml and a shell script at batchFileName
+ * that runs it as the given user for the destination client. The password is never written. */
+typedef struct
+{
+    char *batchFileName, *destClientName;
+    int flags, overwriteFile, destClientId, authenticationMode;
+    char lastError[512];
+} cli_script;
+
+void *createEvQCliScript(const char *batchFileName, int32_t flags, int32_t overwriteFile)
+{
+    cli_script *c = calloc(1, sizeof *c);
+    c->batchFileName = standin_strdup(batchFileName);
+    c->destClientName = standin_strdup("");
+    c->flags = flags;
+    c->overwriteFile = overwriteFile;
+    return c;
+}
+
+void deleteEvQCliScript(void *obj)
+{
+    cli_script *c = obj;
+    free(c->batchFileName);
+    free(c->destClientName);
+    free(c);
+}
+
+int32_t evQCliScriptSetDestClientInfo(void *obj, int32_t destClientId, const char *destClientName)
+{
+    cli_script *c = obj;
+    if (destClientId <= 0 || standin_empty(destClientName))
+    {
+        snprintf(c->lastError, sizeof c->lastError, "unknown destination client %d", destClientId);
+        return 0;
+    }
+    c->destClientId = destClientId;
+    standin_replace(&c->destClientName, destClientName);
+    return 1;
+}
+
+void evQCliScriptSetUserAuthenticationMode(void *obj, int32_t mode) { ((cli_script *)obj)->authenticationMode = mode; }
+
+void evQCliScriptGetInputFileName(void *obj, char *fileName, uint32_t fileNameSize)
+{
+    snprintf(fileName, fileNameSize, "%s.xml", ((cli_script *)obj)->batchFileName);
+}
+
+void evQCliScriptGetLastError(void *obj, char *lastError, uint32_t lastErrorSize) { standin_copy(lastError, lastErrorSize, ((cli_script *)obj)->lastError); }
+
+int32_t evQCliScriptFileExists(void *obj)
+{
+    struct stat st;
+    return stat(((cli_script *)obj)->batchFileName, &st) == 0;
+}
+
+int32_t evQCliScriptIsDirectory(void *obj)
+{
+    struct stat st;
+    return stat(((cli_script *)obj)->batchFileName, &st) == 0 && S_ISDIR(st.st_mode);
+}
+
+static int write_file(const char *path, const char *text, mode_t mode)
+{
+    FILE *f = fopen(path, "w");
+    if (f == NULL)
+        return 0;
+    int ok = fputs(text, f) >= 0;
+    ok = fclose(f) == 0 && ok;
+    return ok && chmod(path, mode) == 0;
+}
+
+int32_t evQCliScriptGenerateScript(void *obj, const char *xmlStr, int32_t userId, const char *userName, const char *password)
+{
+    cli_script *c = obj;
+    char inputFile[4096];
+    evQCliScriptGetInputFileName(c, inputFile, sizeof inputFile);
+    if (standin_empty(c->batchFileName) || evQCliScriptIsDirectory(c))
+        snprintf(c->lastError, sizeof c->lastError, "'%s' is not a script file name", c->batchFileName);
+    else if (evQCliScriptFileExists(c) && !c->overwriteFile)
+        snprintf(c->lastError, sizeof c->lastError, "script '%s' exists and overwriteFile is not set", c->batchFileName);
+    else if (standin_empty(xmlStr))
+        snprintf(c->lastError, sizeof c->lastError, "empty request");
+    else if (!write_file(inputFile, xmlStr, 0644))
+        snprintf(c->lastError, sizeof c->lastError, "cannot write '%.400s'", inputFile);
+    else
+    {
+        char *script = NULL;
+        standin_append(&script, "#!/bin/sh\n# CLI script for user %s (id %d), authentication mode %d\n"
+                                "qcli execute -inputFile '%s' -user '%s' -destClient '%s' -destClientId %d\n",
+                       userName != NULL ? userName : "", userId, c->authenticationMode, inputFile, userName != NULL ? userName : "",
+                       c->destClientName, c->destClientId);
+        int ok = write_file(c->batchFileName, script, 0755);
+        free(script);
+        if (ok)
+        {
+            c->lastError[0] = '\0';
+            return 1;
+        }
+        snprintf(c->lastError, sizeof c->lastError, "cannot write '%s'", c->batchFileName);
+    }
+    return 0;
 }
