@@ -114,10 +114,6 @@ namespace EvExternalCppSharp
             System.GC.KeepAlive(this);
             return isWindowsAuth;
         }
-        /// <summary>
-        /// This calls the same native getter as getSQLUserName, not cvpiDataBaseGetSqlExecUserName,
-        /// so both methods return the same value.
-        /// </summary>
         public string getSQLExecUserName()
         {
             if (Util.IsWindows())
@@ -130,17 +126,13 @@ namespace EvExternalCppSharp
 
             // 调用CVPI_DataBase的方法来获得用户名
             if (Util.IsWindows())
-                CVPI_DB_Win.cvpiDataBaseGetSqlUserName(m_CVPI_DataBaseObj, userName, 1024u);
+                CVPI_DB_Win.cvpiDataBaseGetSqlExecUserName(m_CVPI_DataBaseObj, userName, 1024u);
             else
-                CVPI_DB_Nix.cvpiDataBaseGetSqlUserName(m_CVPI_DataBaseObj, userName, 1024u);
+                CVPI_DB_Nix.cvpiDataBaseGetSqlExecUserName(m_CVPI_DataBaseObj, userName, 1024u);
             System.GC.KeepAlive(this);
             return userName.ToString();
         }
 
-        /// <summary>
-        /// This calls the same native getter as getSQLPassword, not cvpiDataBaseGetSqlExecPassword,
-        /// so both methods return the same value.
-        /// </summary>
         public string getSQLExecPassword()
         {
             if (Util.IsWindows())
@@ -153,9 +145,9 @@ namespace EvExternalCppSharp
 
             // 调用CVPI_DataBase的方法来获得密码
             if (Util.IsWindows())
-                CVPI_DB_Win.cvpiDataBaseGetSqlPassword(m_CVPI_DataBaseObj, userName, 1024u);
+                CVPI_DB_Win.cvpiDataBaseGetSqlExecPassword(m_CVPI_DataBaseObj, userName, 1024u);
             else
-                CVPI_DB_Nix.cvpiDataBaseGetSqlPassword(m_CVPI_DataBaseObj, userName, 1024u);
+                CVPI_DB_Nix.cvpiDataBaseGetSqlExecPassword(m_CVPI_DataBaseObj, userName, 1024u);
             System.GC.KeepAlive(this);
             return userName.ToString();
         }
