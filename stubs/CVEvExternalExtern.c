@@ -318,7 +318,7 @@ void evGuiAuditPrune(void *obj)
 }
 
 int32_t evGuiAuditNumParam(void *obj) { return ((gui_audit *)obj)->count; }
-int32_t evGuiAuditInitAuditLevelInDB(void *obj) { (void)obj; return 1; }
+int32_t evGuiAuditInitAuditLevelInDB(void *obj) { return 1; }
 int32_t evGuiAuditGetAuditOpMessageId(void *obj) { return ((gui_audit *)obj)->opMsgId; }
 int32_t evGuiAuditGetAuditOperationId(void *obj) { return ((gui_audit *)obj)->operationId; }
 
