@@ -1,6 +1,6 @@
 /* Stand-in for the native library libCVEvExternalExtern, not the real one.
- * It exports only the entry points that the managed imports name (../shared/entry-points.txt)
- * and follows the stand-in rules of ../shared/STANDIN.md: objects keep what is set on them,
+ * It exports only the entry points that the managed imports in src/ name and follows the rules
+ * of README.md's "Native stand-ins" section: objects keep what is set on them,
  * what the real library would send to a server is appended as one line to outbox.log, settings
  * are read from registry/<file>, and decisions taken from a database follow one plain rule from
  * the call's input, stated above each group: an id of 0 or less, or an empty name, is unknown;
