@@ -318,6 +318,7 @@ void evGuiAuditPrune(void *obj)
 }
 
 int32_t evGuiAuditNumParam(void *obj) { return ((gui_audit *)obj)->count; }
+/* No database holds an audit level here: loading it always succeeds and changes nothing. */
 int32_t evGuiAuditInitAuditLevelInDB(void *obj) { return 1; }
 int32_t evGuiAuditGetAuditOpMessageId(void *obj) { return ((gui_audit *)obj)->opMsgId; }
 int32_t evGuiAuditGetAuditOperationId(void *obj) { return ((gui_audit *)obj)->operationId; }
