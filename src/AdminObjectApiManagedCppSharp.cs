@@ -26,8 +26,8 @@ namespace EvExternalCppSharp
             string str = "";
 
             IntPtr output;
-            // status is filled by the native call but not returned; only the serialized list
-            // reaches the caller.
+            // status is filled by the native call; the serialized list is read only when it is 0,
+            // and an empty string is returned otherwise.
             int status = 0;
             if (Util.IsWindows())
                 output = AdminObjectApi_Win.AdminObjectApiManaged_doesAutoCopyTaskNeedToBeRunWithListOutput(taskId, ref status, ref lenght);
@@ -35,7 +35,8 @@ namespace EvExternalCppSharp
                 output = AdminObjectApi_Nix.AdminObjectApiManaged_doesAutoCopyTaskNeedToBeRunWithListOutput(taskId, ref status, ref lenght);
             // The native call updates lenght, so the conversion reads the returned byte count
             // rather than the initial 1024.
-            str = Util.UTF8PtrToManagedStr(output, lenght);
+            if (status == 0)
+                str = Util.UTF8PtrToManagedStr(output, lenght);
             // The output buffer belongs to the native side and is released through the matching
             // platform's delete routine after it has been copied into a managed string.
             if (Util.IsWindows())
@@ -61,9 +62,10 @@ namespace EvExternalCppSharp
                 output = AdminObjectApi_Win.AdminObjectApiManaged_doesAutoDDBVerifyTaskNeedToBeRunWithListOutput(taskId, ref status, ref lenght);
             else
                 output = AdminObjectApi_Nix.AdminObjectApiManaged_doesAutoDDBVerifyTaskNeedToBeRunWithListOutput(taskId, ref status, ref lenght);
-            // As in the auto-copy variant, the length read back from the native call bounds the
-            // string conversion.
-            str = Util.UTF8PtrToManagedStr(output, lenght);
+            // As in the auto-copy variant, the list is read only on a zero status, bounded by the
+            // length read back from the native call.
+            if (status == 0)
+                str = Util.UTF8PtrToManagedStr(output, lenght);
             if (Util.IsWindows())
             {
                 EvAlertManagedCppSharp.App_EvAlertManaged_Win.delete_serialize_output(output);

@@ -145,6 +145,7 @@ namespace EvExternalCppSharp
         /// finalizer will free a different object than the one created.
         /// </summary>
         protected IntPtr m_EvGuiAuditObj;
+        private bool isDisposed = false;
 
         public EvGuiAuditCppSharp()
         {
@@ -154,8 +155,7 @@ namespace EvExternalCppSharp
                 m_EvGuiAuditObj = EvAuditHelper_Nix.createEvGuiAuditObj();
         }
         /// <summary>
-        /// Frees the native object. Dispose only suppresses this, so calling Dispose leaves the
-        /// native object allocated.
+        /// Frees the native object unless Dispose has already freed it and suppressed this.
         /// </summary>
         ~EvGuiAuditCppSharp()
         {
@@ -171,6 +171,7 @@ namespace EvExternalCppSharp
                 EvAuditHelper_Win.evGuiAuditAddGUIAuditParam(m_EvGuiAuditObj, param.GetMessageContainer());
             else
                 EvAuditHelper_Nix.evGuiAuditAddGUIAuditParam(m_EvGuiAuditObj, param.GetMessageContainer());
+            GC.KeepAlive(param);
             // Keeps this wrapper reachable until the native call returns. Without it the finalizer
             // could delete the handle while the call is still using it.
             GC.KeepAlive(this); 
@@ -190,6 +191,7 @@ namespace EvExternalCppSharp
             {
                 EvAuditHelper_Nix.evGuiAuditAddGUIAuditParamForAString(m_EvGuiAuditObj, param.GetMessageContainer(), oldValue, newValue);
             }
+            GC.KeepAlive(param);
             GC.KeepAlive(this);
         }
 
@@ -207,6 +209,7 @@ namespace EvExternalCppSharp
             {
                 EvAuditHelper_Nix.evGuiAuditAddGUIAuditParamForList(m_EvGuiAuditObj, param.GetMessageContainer(), oldValue, newValue, (isList ? 1 : 0), listOpType);
             }
+            GC.KeepAlive(param);
             GC.KeepAlive(this);
         }
 
@@ -220,6 +223,7 @@ namespace EvExternalCppSharp
             {
                 EvAuditHelper_Nix.evGuiAuditAddGUIAuditParamNumeric(m_EvGuiAuditObj, param.GetMessageContainer(), oldValue, newValue);
             }
+            GC.KeepAlive(param);
             GC.KeepAlive(this);
         }
 
@@ -236,6 +240,7 @@ namespace EvExternalCppSharp
             {
                 EvAuditHelper_Nix.evGuiAuditAddGUIAuditParamBool(m_EvGuiAuditObj, param.GetMessageContainer(), oldValue ? 1 : 0, newValue ? 1 : 0);
             }
+            GC.KeepAlive(param);
             GC.KeepAlive(this);
         }
 
@@ -440,11 +445,11 @@ namespace EvExternalCppSharp
             {
                 pb = EvAuditHelper_Nix.evGuiAuditSerializeIntoXml(m_EvGuiAuditObj, ref oBufferSize);
             }
-            // Placed before the copy because pb is read only after this point. The object must
-            // stay alive at least until the native call returns.
-            GC.KeepAlive(this);
             byte[] bytes = new byte[(int)oBufferSize];
             Marshal.Copy(pb, bytes, 0, (int) oBufferSize);
+            // Placed after the copy because pb belongs to the native object, which must stay
+            // alive until the text has been copied out of it.
+            GC.KeepAlive(this);
             string xmlStr = Encoding.UTF8.GetString(bytes);
             return xmlStr;
         }
@@ -469,10 +474,18 @@ namespace EvExternalCppSharp
             GC.KeepAlive(this);
        }
         /// <summary>
-        /// Only stops the finalizer and does not delete the native object.
+        /// Deletes the native object at most once and stops the finalizer.
         /// </summary>
         public void Dispose()
         {
+            if (!isDisposed)
+            {
+                if (Util.IsWindows())
+                    EvAuditHelper_Win.deleteEvGuiAuditObj(m_EvGuiAuditObj);
+                else
+                    EvAuditHelper_Nix.deleteEvGuiAuditObj(m_EvGuiAuditObj);
+                isDisposed = true;
+            }
             GC.SuppressFinalize(this);
         }
 

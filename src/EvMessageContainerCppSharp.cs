@@ -72,6 +72,7 @@ namespace EvExternalCppSharp
                 m_EvMessageContainerObj = EvMessageContainer_Win.createEvMessageContainerObjCopy(obj.m_EvMessageContainerObj);
             else
                 m_EvMessageContainerObj = EvMessageContainer_Nix.createEvMessageContainerObjCopy(obj.m_EvMessageContainerObj);
+            GC.KeepAlive(obj);
         }
         
         ~EvMessageContainerCppSharp()
@@ -102,18 +103,17 @@ namespace EvExternalCppSharp
             GC.KeepAlive(this);
         }
 
-        /// <summary>
-        /// Unlike the other methods this has no GC.KeepAlive, so the finalizer can run while the
-        /// native call is still in flight.
-        /// </summary>
         public int NoOfArgs()
         {
+            int noOfArgs;
             if(Util.IsWindows())
-                return EvMessageContainer_Win.evMessageContainerNoOfArgs(
+                noOfArgs = EvMessageContainer_Win.evMessageContainerNoOfArgs(
                     m_EvMessageContainerObj);
             else
-                return EvMessageContainer_Nix.evMessageContainerNoOfArgs(
+                noOfArgs = EvMessageContainer_Nix.evMessageContainerNoOfArgs(
                     m_EvMessageContainerObj);
+            GC.KeepAlive(this);
+            return noOfArgs;
         }
 
         public int GetMessageID()
@@ -283,8 +283,8 @@ namespace EvExternalCppSharp
         }
 
         /// <summary>
-        /// The pushed container's handle is passed directly, and only this wrapper is kept alive.
-        /// The caller must keep s reachable until the call returns.
+        /// The pushed container's handle is passed directly; both wrappers are kept alive until
+        /// the call returns.
         /// </summary>
         public void push(EvMessageContainerCppSharp s)
         {
@@ -293,6 +293,7 @@ namespace EvExternalCppSharp
             else
                 EvMessageContainer_Nix.evMessageContainerPushEvMessageContainerObj(m_EvMessageContainerObj, s.m_EvMessageContainerObj);
 
+            GC.KeepAlive(s);
             GC.KeepAlive(this);
         }
 

@@ -9,10 +9,11 @@ namespace EvExternalCppSharp
     public class EvQCliScriptCppSharp
     {
         /// <summary>
-        /// Created in the constructor and freed only by the finalizer; after the finalizer runs it
-        /// must not be used again.
+        /// Created in the constructor and freed by Dispose or the finalizer; after that it must not
+        /// be used again.
         /// </summary>
         private IntPtr m_EvQCliScriptObj;
+        private bool isDisposed = false;
 
         /// <summary>
         /// The native object is created here; no check is made on the returned pointer.
@@ -140,11 +141,18 @@ namespace EvExternalCppSharp
             GC.KeepAlive(this);
         }
         /// <summary>
-        /// Only suppresses the finalizer, so once called the native object is never deleted by this
-        /// wrapper.
+        /// Deletes the native object at most once and suppresses the finalizer.
         /// </summary>
         public void Dispose()
         {
+            if (!isDisposed)
+            {
+                if (Util.IsWindows())
+                    EvQCliScript_WIN.deleteEvQCliScript(m_EvQCliScriptObj);
+                else
+                    EvQCliScript_NIX.deleteEvQCliScript(m_EvQCliScriptObj);
+                isDisposed = true;
+            }
             GC.SuppressFinalize(this);
         }
 

@@ -67,15 +67,16 @@ namespace EvExternalCppSharp
             else
                 responseStrPtr = EvSecurityCheckManagedCppSharpHelper_Nix.EvSecurityCheck_getResponseString(m_EvSecurityCheckExtern, ref responseStrPtrLength);
 
-            // Without this, the object could be finalized while the native call is still running,
-            // because after the field read nothing else touches it; the finalizer would then
-            // delete the native object mid-call. The same reason applies to every
-            // GC.KeepAlive(this) in this class.
-            GC.KeepAlive(this);
-
             // The text is copied after the native call has returned, so the pointer has to stay
             // valid until this line reads it.
             string responseStr = Util.UTF8PtrToManagedStr(responseStrPtr, responseStrPtrLength);
+
+            // Without this, the object could be finalized while the native call is still running,
+            // because after the field read nothing else touches it; the finalizer would then
+            // delete the native object mid-call. The same reason applies to every
+            // GC.KeepAlive(this) in this class. Here it follows the copy, because the text belongs
+            // to the native object.
+            GC.KeepAlive(this);
             return responseStr;
         }
 

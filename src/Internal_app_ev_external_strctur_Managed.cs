@@ -31,11 +31,10 @@ namespace EvExternalCppSharp
         extern public static int JMActivityCtrlIsActivityEnabled(IntPtr obj, int type, uint clientId, int appType, string clientName, int appId, string subclientName, IntPtr messageContainerObj, int instanceID);
 
         /// <summary>
-        /// errorMsgFinal is marshalled as an input string only, so nothing the native side writes
-        /// to it reaches the caller.
+        /// errorMsgFinal is a buffer the native side writes its error message into.
         /// </summary>
         [DllImport(libPath, EntryPoint = "JMActivityCtrlIsBkpActivityEnabledForEntity")]
-        extern public static int JMActivityCtrlIsBkpActivityEnabledForEntity(IntPtr obj, int subclientId, string subclientName, int clientId, string clientName, int apptype, string errorMsgFinal);
+        extern public static int JMActivityCtrlIsBkpActivityEnabledForEntity(IntPtr obj, int subclientId, string subclientName, int clientId, string clientName, int apptype, System.Text.StringBuilder errorMsgFinal);
     }
 
 
@@ -58,7 +57,7 @@ namespace EvExternalCppSharp
         extern public static int JMActivityCtrlIsActivityEnabled(IntPtr obj, int type, uint clientId, int appType, string clientName, int appId, string subclientName, IntPtr messageContainerObj, int instanceID);
 
         [DllImport(libPath, EntryPoint = "JMActivityCtrlIsBkpActivityEnabledForEntity")]
-        extern public static int JMActivityCtrlIsBkpActivityEnabledForEntity(IntPtr obj, int subclientId, string subclientName, int clientId, string clientName, int apptype, string errorMsgFinal);
+        extern public static int JMActivityCtrlIsBkpActivityEnabledForEntity(IntPtr obj, int subclientId, string subclientName, int clientId, string clientName, int apptype, System.Text.StringBuilder errorMsgFinal);
     }
 
 

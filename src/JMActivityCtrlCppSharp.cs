@@ -94,16 +94,17 @@ namespace EvExternalCppSharp
 
         /// <summary>
         /// Returns the raw native int rather than a bool, so callers must interpret the code
-        /// themselves. errorMsgFinal is passed as an input string only and is not filled in on
-        /// return.
+        /// themselves. errorMsgFinal goes in and comes back with what the native side wrote in it.
         /// </summary>
-        public Int32 IsBkpActivityEnabledForEntity(Int32 subclientId, System.String subclientName, Int32 clientId, System.String clientName, Int32 apptype, System.String errorMsgFinal)
+        public Int32 IsBkpActivityEnabledForEntity(Int32 subclientId, System.String subclientName, Int32 clientId, System.String clientName, Int32 apptype, ref System.String errorMsgFinal)
         {
             Int32 ret = 0;
+            System.Text.StringBuilder sbErrorMsgFinal = new System.Text.StringBuilder(errorMsgFinal, 1024);
             if (Util.IsWindows())
-                ret = App_EvExternal_ActivityCtrlWin.JMActivityCtrlIsBkpActivityEnabledForEntity(m_JMActivityCtrlObj, subclientId, subclientName, clientId, clientName, apptype, errorMsgFinal);
+                ret = App_EvExternal_ActivityCtrlWin.JMActivityCtrlIsBkpActivityEnabledForEntity(m_JMActivityCtrlObj, subclientId, subclientName, clientId, clientName, apptype, sbErrorMsgFinal);
             else
-                ret = App_EvExternal_ActivityCtrlUnix.JMActivityCtrlIsBkpActivityEnabledForEntity(m_JMActivityCtrlObj, subclientId, subclientName, clientId, clientName, apptype, errorMsgFinal);
+                ret = App_EvExternal_ActivityCtrlUnix.JMActivityCtrlIsBkpActivityEnabledForEntity(m_JMActivityCtrlObj, subclientId, subclientName, clientId, clientName, apptype, sbErrorMsgFinal);
+            errorMsgFinal = sbErrorMsgFinal.ToString();
            
             // We do not want the garbage collector to delete this reference before the function is called in the 
             // C++ dll with the native object reference as a argument 

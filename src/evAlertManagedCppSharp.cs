@@ -66,6 +66,7 @@ namespace EvExternalCppSharp
 				App_EvAlertManaged_Win.EvAlertEx_setCommCellId(m_pEvAlertObj, commCellId);
 			else
 				App_EvAlertManaged_Unix.EvAlertEx_setCommCellId(m_pEvAlertObj, commCellId);
+			System.GC.KeepAlive(this);
 		}
 		public void setScheduleName(string subTaskName)
 		{
@@ -347,10 +348,13 @@ namespace EvExternalCppSharp
 		/// </summary>
 		public string getSRMreportHistId()
 		{
+			string srmReportHistId;
 			if (Util.IsWindows())
-				return App_EvAlertManaged_Win.EvAlertEx_getSRMreportHistId(m_pEvAlertObj);
+				srmReportHistId = App_EvAlertManaged_Win.EvAlertEx_getSRMreportHistId(m_pEvAlertObj);
 			else
-				return App_EvAlertManaged_Unix.EvAlertEx_getSRMreportHistId(m_pEvAlertObj);
+				srmReportHistId = App_EvAlertManaged_Unix.EvAlertEx_getSRMreportHistId(m_pEvAlertObj);
+			System.GC.KeepAlive(this);
+			return srmReportHistId;
 		}
 
 		public void setTaskId(long taskId)

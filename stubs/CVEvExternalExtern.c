@@ -874,7 +874,8 @@ void CVJobClientManaged_putParamForToken(void *b, const char *tokenManaged) { pu
 /* ---------------------------------------------------------------- activity control */
 
 /* The activity types that CV_ACTIVITY_TYPE names (1 to 21) are enabled; any other value is not.
- * Backup activity of an entity is enabled when its subclient and client are known. */
+ * Backup activity of an entity is enabled when its subclient and client are known; otherwise a
+ * short reason goes into errorMsgFinal (the managed caller passes a 1024-byte buffer). */
 void *createJMActivityCtrlObj(void) { return calloc(1, 1); }
 void deleteJMActivityCtrlObj(void *obj) { free(obj); }
 
@@ -885,8 +886,10 @@ int32_t JMActivityCtrlIsServerEnabled(void *obj, int32_t activity, int32_t *bSta
 }
 
 int32_t JMActivityCtrlIsBkpActivityEnabledForEntity(void *obj, int32_t subclientId, const char *subclientName, int32_t clientId,
-                                                    const char *clientName, int32_t apptype, const char *errorMsgFinal)
+                                                    const char *clientName, int32_t apptype, char *errorMsgFinal)
 {
+    if (subclientId <= 0 || clientId <= 0)
+        standin_copy(errorMsgFinal, 1024, subclientId <= 0 ? "unknown subclient" : "unknown client");
     return subclientId > 0 && clientId > 0;
 }
 

@@ -29,11 +29,12 @@ public class AdminTaskTests
     }
 
     [Fact]
-    public void ListOutputNamesTaskAndVerdict()
+    public void ListOutputNamesTaskAndVerdictAndIsEmptyOnAFailedStatus()
     {
         var admin = new AdminObjectApiManagedCppSharp();
 
         Assert.Equal("<TaskList task=\"AutoCopy\" taskId=\"8\" verdict=\"run\"/>", admin.doesAutoCopyTaskNeedToBeRunWithOutputList(8));
-        Assert.Equal("<TaskList task=\"AutoDDBVerify\" taskId=\"0\" verdict=\"unknown task\"/>", admin.doesAutoDDBVerifyTaskNeedToBeRunWithListOutput(0));
+        Assert.Equal("", admin.doesAutoCopyTaskNeedToBeRunWithOutputList(0));
+        Assert.Equal("", admin.doesAutoDDBVerifyTaskNeedToBeRunWithListOutput(0));
     }
 }

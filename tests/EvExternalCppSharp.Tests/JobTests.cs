@@ -67,8 +67,10 @@ public class JobTests
         Assert.True(activity.IsServerEnabled(JMActivityCtrlCppSharp.CV_ACTIVITY_TYPE.BKPACTIVITY));
         Assert.True(activity.IsServerEnabled(JMActivityCtrlCppSharp.CV_ACTIVITY_TYPE.INFOMGMTACTIVITY));
         Assert.False(activity.IsServerEnabled((JMActivityCtrlCppSharp.CV_ACTIVITY_TYPE)22));
-        Assert.Equal(1, activity.IsBkpActivityEnabledForEntity(3, "sc", 4, "client", 13, ""));
-        Assert.Equal(0, activity.IsBkpActivityEnabledForEntity(0, "sc", 4, "client", 13, ""));
+        string error = "";
+        Assert.Equal(1, activity.IsBkpActivityEnabledForEntity(3, "sc", 4, "client", 13, ref error));
+        Assert.Equal(0, activity.IsBkpActivityEnabledForEntity(0, "sc", 4, "client", 13, ref error));
+        Assert.Equal("unknown subclient", error);
     }
 
     [Fact]
