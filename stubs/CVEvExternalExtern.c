@@ -460,16 +460,15 @@ int32_t AdminObjectApiManaged_doesContentIndexingTaskNeedToRun(int32_t taskId, i
 int32_t AdminObjectApiManaged_doesAutoSnapBackupCopyTaskNeedToBeRun(int32_t archGrpId) { return archGrpId > 0; }
 int32_t AdminObjectApiManaged_isValidSIDBVersion(int32_t copyId, int32_t SIDBStoreId) { return copyId > 0 && SIDBStoreId > 0; }
 
-/* malloc'd UTF-8 text naming the task and the verdict, freed by libIxdaVel's delete_serialize_output. */
+/* malloc'd UTF-8 text naming the task and the verdict, freed by libIxdaVel's delete_serialize_output.
+ * An unknown task sets error code 1 and gives no text (NULL, size 0). */
 static void *task_list_output(const char *task, int32_t taskId, int32_t *errorCode, uint32_t *size)
 {
     char *text = NULL;
     if (taskId > 0)
         standin_append(&text, "<TaskList task=\"%s\" taskId=\"%d\" verdict=\"run\"/>", task, taskId);
-    else
-        standin_append(&text, "<TaskList task=\"%s\" taskId=\"%d\" verdict=\"unknown task\"/>", task, taskId);
     *errorCode = taskId > 0 ? 0 : 1;
-    *size = (uint32_t)strlen(text);
+    *size = text != NULL ? (uint32_t)strlen(text) : 0;
     return text;
 }
 
